@@ -9,7 +9,6 @@ using Nouhin.Src.Common.Definitions;
 using Nouhin.Src.Prop;
 using Nouhin.Src.Prop.Check;
 using Nouhin.Src.Prop.Key;
-using Nouhin.Src.Prop.Template;
 using Nouhin.Src.Common.CustomException;
 using System.Linq;
 
@@ -220,7 +219,7 @@ namespace Nouhin.Src.Common.Util
         /// <summary>
         /// ErrエラーOUTPUT
         /// </summary>
-        public static void ErrOutPut(int medNo, string path, string ecd, string[] arrayParam)
+        public static void ErrOutPut(int medNo, string path, string ecd, params string[] arrayParam)
         {
             logger.Info("START");
             try
@@ -334,7 +333,7 @@ namespace Nouhin.Src.Common.Util
         /// 異常・警告メッセージ出力
         /// ※検査エラー一覧データインプットの後、納品情報取得のみ判定フラグ指定なしに使用
         /// </summary>
-        public static void OutPut(int medNo, string path, string kind, string msg, string ecd, string guidance, int hanteiFlg)
+        public static void OutPut(int medNo, string path, string kind, string msg, string ecd, string guidance, int hanteiFlg = KIND_LEVEL_2)
         {
             logger.Info("START");
             try
@@ -862,7 +861,7 @@ namespace Nouhin.Src.Common.Util
         /// <summary>
         /// フォルダチェック
         /// </summary>
-        public static void IsFolder(string folderPath, string dispPath, string[] arrayCheckFolders, int medNo, int outputKbn)
+        public static void IsFolder(string folderPath, string dispPath, string[] arrayCheckFolders, int medNo, int outputKbn = 0)
         {
             logger.Info("START");
             try

@@ -1,6 +1,5 @@
 using log4net;
 using Nouhin.Src.Common;
-using Nouhin.Src.Common.Const;
 using Nouhin.Src.Common.Util;
 using Nouhin.Src.Prop;
 using System;

@@ -2,10 +2,8 @@ using log4net;
 using Nouhin.Properties;
 using Nouhin.Src.Common.Definitions;
 using Nouhin.Src.Prop;
-using Nouhin.Src.Util;
 using System;
 using System.Windows.Forms;
-using static Nouhin.Src.DB.Base.NouhinAccessor;
 
 namespace Nouhin.Src.View
 {

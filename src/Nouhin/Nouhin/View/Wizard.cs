@@ -1,7 +1,6 @@
 using Nouhin.Src.Common.Definitions;
 using System;
 using System.Windows.Forms;
-using static Nouhin.Src.DB.Base.NouhinAccessor;
 
 namespace Nouhin.Src.View
 {

@@ -40,6 +40,12 @@ namespace Nouhin.Src.Common.Util
             {"ckSNum", 10}
         };
 
+        /// <summary>チェック種別（checkKindMapのキー）</summary>
+        public enum CheckKind
+        {
+            ckNoCheck, ckNum, ckLHan, ckHan, ckZen, ckReg, ckExact, ckCoordinate, ckDigit, ckReal, ckSNum
+        }
+
         /// <summary>
         /// エレメント型：XMLの要素内容の文字書式・数のチェックを行う。
         /// </summary>
@@ -56,7 +62,7 @@ namespace Nouhin.Src.Common.Util
         /// <param name="outFlg">出力制御フラグ</param>
         /// <returns>チェック結果</returns>
         public static bool ElementCheck(int mediaNo, string file, string tag, string[] arrayValue, bool blankFlg,
-            string kind, int minLen, int maxLen, string format, string msg, string outFlg)
+            string kind, int minLen, int maxLen, string format = "", string msg = "", string outFlg = "")
         {
             //「ファイル名：」メソッドの入口と出口で「START」「END」の情報出力
             logger.Info("START");
@@ -520,7 +526,7 @@ namespace Nouhin.Src.Common.Util
         /// <param name="outFlg">出力フラグ</param>
         /// <returns>チェック処理結果</returns>
         public static bool ElementCheck(string[] aryZFile, int mediaNo, string file, string tag, string[] arrayValue,
-            bool blankFlg, string kind, int minLen, int maxLen, string format, string msg, string outFlg)
+            bool blankFlg, string kind, int minLen, int maxLen, string format = "", string msg = "", string outFlg = "")
         {
             //「ファイル名：」メソッドの入口と出口で「START」「END」の情報出力
             logger.Info("START");
@@ -990,7 +996,7 @@ namespace Nouhin.Src.Common.Util
         /// <param name="format">フォーマット文字列</param>
         /// <returns>チェック処理結果</returns>
         public static bool ItemCheck(XDocument vntDoc, int mediaNo, string file, string tag,
-            bool blankFlg, string kind, int minLen, int maxLen, string format, string msg, string outFlg)
+            bool blankFlg, string kind, int minLen, int maxLen, string format = "", string msg = "", string outFlg = "")
         {
             //「ファイル名：」メソッドの入口と出口で「START」「END」の情報出力
             logger.Info("START");
@@ -1064,7 +1070,7 @@ namespace Nouhin.Src.Common.Util
         /// <param name="format">フォーマット文字列</param>
         /// <returns>チェック処理結果</returns>
         public static bool ItemCheck(XContainer xElement, int mediaNo, string file, string tag,
-            bool blankFlg, string kind, int minLen, int maxLen, string format, string msg, string outFlg)
+            bool blankFlg, string kind, int minLen, int maxLen, string format = "", string msg = "", string outFlg = "")
         {
             //「ファイル名：」メソッドの入口と出口で「START」「END」の情報出力
             logger.Info("START");

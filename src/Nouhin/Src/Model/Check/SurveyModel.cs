@@ -9,7 +9,7 @@ namespace Nouhin.Src.Model.Check
     /// <summary>
     /// 測量成果ファイル名のチェッククラス。
     /// </summary>
-    public class SurveyModel : BaseModel
+    public partial class SurveyModel : BaseModel
     {
         #region メソッド
 

@@ -690,7 +690,7 @@ namespace Nouhin.Src.Common.Util
     /// </summary>
     /// <param name="value">検査対象文字列</param>
     /// <returns>結果 True:クリア False:エラー</returns>
-    public static bool IsNumber(string value)
+    public static bool IsNumber(this string value)
     {
       logger.Info("START");
 
@@ -750,7 +750,7 @@ namespace Nouhin.Src.Common.Util
     /// </summary>
     /// <param name="value">検査対象文字列</param>
     /// <returns>結果 True:クリア False:エラー</returns>
-    public static bool IsSNum(string value)
+    public static bool IsSNum(this string value)
     {
       logger.Info("START");
 
@@ -930,7 +930,7 @@ namespace Nouhin.Src.Common.Util
     /// </summary>
     /// <param name="value">検査対象文字列</param>
     /// <returns>結果 True:クリア False:エラー</returns>
-    public static bool IsHalfAlphaLSNum(string value)
+    public static bool IsHalfAlphaLSNum(this string value)
     {
       logger.Info("START");
 
@@ -1021,7 +1021,7 @@ namespace Nouhin.Src.Common.Util
     /// </summary>
     /// <param name="value">検査対象文字列</param>
     /// <returns>結果 True:クリア False:エラー</returns>
-    public static bool IsHalfString(string value)
+    public static bool IsHalfString(this string value)
     {
       logger.Info("START");
 
@@ -1282,7 +1282,7 @@ namespace Nouhin.Src.Common.Util
     /// </summary>
     /// <param name="value">変換対象文字列</param>
     /// <returns>true:数値変換可 false:数値変換不可</returns>
-    public static bool CheckStrToFloat(string value)
+    public static bool CheckStrToFloat(this string value)
     {
 
       try

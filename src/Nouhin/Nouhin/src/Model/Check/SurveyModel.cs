@@ -1,9 +1,5 @@
-using Nouhin.Src.Bean;
 using Nouhin.Src.Common.Util;
-using Nouhin.Src.Common.Util.TableToDataTable;
 using Nouhin.Src.Prop;
-using Nouhin.Src.Prop.Common;
-using Nouhin.Src.Prop.Info;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
@@ -19,7 +15,7 @@ using System.Xml.Linq;
 
 namespace Nouhin.Src.Model.Check
 {
-    public class SurveyModel : BaseModel
+    public partial class SurveyModel : BaseModel
     {
 
 

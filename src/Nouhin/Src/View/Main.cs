@@ -1,0 +1,68 @@
+using System;
+using System.Windows.Forms;
+
+namespace Nouhin.Src.View
+{
+    /// <summary>
+    /// メイン画面
+    /// </summary>
+    public partial class Main : BaseForm
+    {
+        /// <summary>
+        /// 標準コンストラクタ
+        /// </summary>
+        public Main()
+        {
+            logger.Info("START");
+            InitializeComponent();
+            logger.Info("END");
+        }
+
+        /// <summary>
+        /// バージョン情報ボタン押下時イベント
+        /// </summary>
+        /// <param name="sender">イベント発生飛び元オブジェクト</param>
+        /// <param name="e">イベント値</param>
+        private void BtnVersion_Click(object sender, EventArgs e)
+        {
+            logger.Info("START");
+            try
+            {
+                using (var version = new Version())
+                {
+                    version.ShowDialog(this);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.Error("バージョン情報ボタン押下でエラーが発生しました。", ex);
+                ExitApp(ex.GetType().ToString());
+            }
+            logger.Info("END");
+        }
+
+        /// <summary>
+        /// 終了ボタン押下時イベント
+        /// </summary>
+        /// <param name="sender">イベント発生飛び元オブジェクト</param>
+        /// <param name="e">イベント値</param>
+        private void BtnShuryo_Click(object sender, EventArgs e)
+        {
+            logger.Info("START");
+            Close();
+            logger.Info("END");
+        }
+
+        /// <summary>
+        /// 画面を閉じた時のイベント（アプリケーションを終了する）
+        /// </summary>
+        /// <param name="sender">イベント発生飛び元オブジェクト</param>
+        /// <param name="e">イベント値</param>
+        private void Main_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            logger.Info("START");
+            NormalExitApp();
+            logger.Info("END");
+        }
+    }
+}
