@@ -83,7 +83,7 @@ namespace Nouhin.Src.Model.Check {
                 //Drawingフォルダ内のファイル一覧を取得
                 childnames = Directory.GetFiles( this.checkFolderPath,"*", SearchOption.AllDirectories );
                 for ( int i = 0; i < childnames.Length; i++ ) {
-                    childnames[i] = childnames[i].Replace( strDrawingGPath + "\\", "" );
+                    childnames[i] = childnames[i].Substring( strDrawingGPath.Length + 1 );
                 }
 
                 //一覧取得結果が無い場合はﾁｪｯｸを中止

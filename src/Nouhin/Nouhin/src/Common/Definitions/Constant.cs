@@ -48,7 +48,7 @@ namespace Nouhin.Src.Common.Definitions
     /// <summary>案件個別処理制御ファイル（復号後）</summary>
     public const string CkdefTextFilePath = "\\ckdef.xml";
     /// <summary>案件番号情報ファイル</summary>
-    public const string CcdefFilePath = "\\CCDEF.XML";
+    public const string CcdefFilePath = "\\CCDEF.FES";
     /// <summary>登録票ファイル名</summary>
     public const string TourokuXmlFileName = "TOUROKU.XML";
     /// <summary>鍵ファイルの分割定義ファイル（実行フォルダ配下）</summary>
@@ -72,7 +72,7 @@ namespace Nouhin.Src.Common.Definitions
     /// <summary>INDEX_D.XML（成果品フォルダ配下）</summary>
     public const string IndexFilePath = "\\INDEX_D.XML";
     /// <summary>INDEX_D.XMLのDTD</summary>
-    public const string IndexDtdFilePath = "\\INDE_D02.DTD";
+    public const string IndexDtdFilePath = "\\INDE_D03.DTD";
     /// <summary>JHREFフォルダ（成果品フォルダ配下）</summary>
     public const string JhrefFolderPath = "\\JH\\JHREF";
     /// <summary>XSLの拡張子</summary>
@@ -208,7 +208,7 @@ namespace Nouhin.Src.Common.Definitions
     public const string PATH_FOLDER_BORING_OTHRS = "BORING\\OTHRS";
     /// <summary>ファイル名</summary>
     public const string DATA_FILE_REP_XML = "REPORT.XML";
-    public const string DATA_FILE_REP_DTD = "REP04.DTD";
+    public const string DATA_FILE_REP_DTD = "REP03.DTD";
     public const string DATA_FILE_DRAW_XML = "DRAWING.XML";
     public const string DATA_FILE_DRAW_DTD = "DRAW04.DTD";
     public const string DATA_FILE_BOR_XML = "BORING.XML";
@@ -226,7 +226,7 @@ namespace Nouhin.Src.Common.Definitions
     public const string DATA_FILE_BOR_OTHRS_OTHR0110_DTD = "OTHR0110.DTD";
     public const string DATA_FILE_SURV_XML = "SURVEY.XML";
     public const string DATA_FILE_SURV_SURVEY_XML = "SURVEY.XML";
-    public const string DATA_FILE_SURV_DTD = "SURV04.DTD";
+    public const string DATA_FILE_SURV_DTD = "SURVEY02.DTD";
     public const string DATA_FILE_SURV_KTN_XML = "SURV_KTN.XML";
     public const string DATA_FILE_SURV_SJN_XML = "SURV_SJN.XML";
     public const string DATA_FILE_SURV_CHI_XML = "SURV_CHI.XML";
