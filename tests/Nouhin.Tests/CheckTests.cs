@@ -1,32 +1,193 @@
 using Nouhin.Src.Common.Definitions;
+using Nouhin.Src.Model;
 using Nouhin.Src.Prop;
+using Nouhin.Src.Prop.Check;
+using Nouhin.Src.Prop.Key;
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using Xunit;
 using Xunit.Abstractions;
 
 namespace Nouhin.Tests
 {
     /// <summary>
-    /// 成果品チェック（Wizard06AModel）のテスト
+    /// 成果品チェック（Wizard06AModel）のテスト：正しい成果品に1か所ずつ誤りを入れ、その指摘だけが出ることを確かめる
     /// </summary>
     public class CheckTests
     {
         private readonly ITestOutputHelper output;
+        private readonly string folder;
 
         public CheckTests(ITestOutputHelper output)
         {
             this.output = output;
             CheckHelper.KeyState();
+            folder = CheckHelper.NewDelivery();
+        }
+
+        /// <summary>チェックを実行し、指摘を「メディア 判定レベル エラーコード 場所」の形で返す</summary>
+        private List<string> Check(params string[] folders)
+        {
+            var result = CheckHelper.RunCheck(folders.Length == 0 ? new[] { folder } : folders);
+            return result.Select(e => e.Media + " " + e.HanteiLevel + " " + e.ErrorCode + " " + e.Basho).ToList();
+        }
+
+        /// <summary>XMLの要素の値を書き換える</summary>
+        private void SetElement(string relativePath, string tag, string value)
+        {
+            var path = Path.Combine(folder, relativePath);
+            var doc = XDocument.Load(path);
+            doc.Descendants(tag).First().Value = value;
+            doc.Save(path);
         }
 
         [Fact]
         public void 正しい成果品には指摘がない()
         {
-            var folder = CheckHelper.NewDelivery();
+            Assert.Empty(Check());
+        }
+
+        [Fact]
+        public void ルート_INDEX_Dの要素が規則に合わない()
+        {
+            SetElement("INDEX_D.XML", "測地系", "05");
+            SetElement("INDEX_D.XML", "メディア番号", "一");
+            Assert.Equal(new[] { "1 異常 ID1-3002 INDEX_D.XML", "1 異常 ID1-3128 INDEX_D.XML" }, Check());
+        }
+
+        [Fact]
+        public void JH_JHREFに規定外のファイルがある()
+        {
+            Directory.CreateDirectory(Path.Combine(folder, "JH", "JHREF"));
+            File.WriteAllText(Path.Combine(folder, "JH", "JHREF", "MEMO.TXT"), "memo");
+            Assert.Equal(new[] { "1 異常 TR0-3034 JH/JHREF/" }, Check());
+        }
+
+        [Fact]
+        public void REPORT_DTDがなければREPORT_XMLを読まずPDFは記載なしになる()
+        {
+            File.Delete(Path.Combine(folder, "REPORT", "REP03.DTD"));
+            Assert.Equal(new[] { "1 異常 RP0-3033 REPORT/", "1 異常 RP0-3034 REPORT/", "1 異常 RP0-3034 REPORT/", "1 異常 RP0-3034 REPORT/" }, Check());
+        }
+
+        [Fact]
+        public void DRAWING_XMLに記載した図面ファイルがない()
+        {
+            File.Delete(Path.Combine(folder, "DRAWING", "C0PL001Z.DWG"));
+            Assert.Equal(new[] { "1 異常 DR0-3033 DRAWING/" }, Check());
+        }
+
+        [Fact]
+        public void BORING_どのXMLにも記載のないファイルがある()
+        {
+            File.WriteAllText(Path.Combine(folder, "BORING", "LOG", "BRG0002.PDF"), "%PDF-1.4");
+            Assert.Equal(new[] { "1 異常 BR0-3034 BORING/LOG" }, Check());
+        }
+
+        [Fact]
+        public void SURVEY_規定外の名前のサブフォルダがある()
+        {
+            Directory.CreateDirectory(Path.Combine(folder, "SURVEY", "KITEN", "WORK", "TEMP"));
+            Assert.Equal(new[] { "1 異常 SM0-3043 SURVEY/KITEN/WORK/" }, Check());
+        }
+
+        [Fact]
+        public void 日付_完了日より後に更新したファイルがある()
+        {
+            var path = Path.Combine(folder, "REPORT", "REPORTC1.PDF");
+            File.SetLastWriteTime(path, new DateTime(2027, 6, 1));
+            Assert.Equal(new[] { "1 異常 ID0-3051 /" }, Check());
+        }
+
+        [Fact]
+        public void 構成_必要なフォルダがない()
+        {
+            Directory.Delete(Path.Combine(folder, "SURVEY"), true);
+            Assert.Equal(new[] { "1 異常 SV0-3152 /" }, Check());
+        }
+    
+        [Fact]
+        public void 中止_エラー件数が上限に達すると中止の指摘を加えて止まる()
+        {
+            BaseProperty.wizardProperty.AbortCount = "1";
+            SetElement("INDEX_D.XML", "測地系", "05");
+            SetElement("INDEX_D.XML", "メディア番号", "一");
+            Assert.Equal(new[] { "1 異常 ID1-3002 INDEX_D.XML", "1 異常 XX0-3115 　" }, Check());
+        }
+
+        [Fact]
+        public void 中止_個別エラー制御で判定レベル3にした指摘で止まる()
+        {
+            BaseProperty.ckDefProperty.KobetsuErrorPropertyList.Add(new KobetsuErrorProperty { Type = Constant.ShubetsuErrorCode, Keyword = "3128", Output = "3" });
+            SetElement("INDEX_D.XML", "測地系", "05");
+            File.Delete(Path.Combine(folder, "DRAWING", "C0PL001Z.DWG"));
+            Assert.Equal(new[] { "1 異常 ID1-3128 INDEX_D.XML", "1 異常 XX0-3205 　" }, Check());
+        }
+
+        [Fact]
+        public void 事前チェック_登録票の契約番号が違えばチェックせずerr_xmlを書く()
+        {
+            var touroku = Environment.GetEnvironmentVariable("TEMP") + @"\NouhinKey\TOUROKU.XML";
+            var doc = XDocument.Load(touroku);
+            doc.Descendants("契約番号").First().Value = "1099999999";
+            doc.Save(touroku);
+            Assert.Equal(new[] { "1 異常 TR1-3204 JH/JHREF/TOUROKU.XML" }, Check());
+            Assert.Contains("TR1-3204", File.ReadAllText(Environment.CurrentDirectory + @"\Html\err.xml"));
+        }
+
+        [Fact]
+        public void 出力_err_xmlとCSVを書き案件番号情報とJH_CI02_XSLを付ける()
+        {
+            SetElement("INDEX_D.XML", "測地系", "05");
+            Check();
+            var model = new Wizard06AModel(null);
+            var errXml = Environment.CurrentDirectory + Constant.HtmlError;
+            var csv = Path.Combine(folder, "result.csv");
+            Nouhin.Src.Common.Util.ComUtil.CreateErrXml(errXml);
+            new CheckResultCsvModel().CsvOutput(csv);
+            model.CopyCcdefFile();
+            model.CreateJhci02Xsl();
+            var err = XDocument.Load(errXml);
+            Assert.Equal("ID1-3128", err.Descendants("確認事項_異常内容").Single().Element("エラーコード").Value);
+            Assert.Contains("ID1-3128", File.ReadAllText(csv, System.Text.Encoding.GetEncoding("Shift_JIS")));
+            Assert.True(File.Exists(Path.Combine(folder, "CCDEF.FES")));
+            Assert.Contains("JH_CI02.XSL", File.ReadAllText(Path.Combine(folder, "INDEX_D.XML")));
+        }
+
+        [Fact]
+        public void タイプB_フォルダごとに登録票とPDF以外のファイルを指摘する()
+        {
+            CheckHelper.KeyState(Constant.TypeB);
+            var typeB = Path.Combine(Path.GetTempPath(), "typeb" + Guid.NewGuid().ToString("N"));
+            var kouji = Path.Combine(typeB, "KOUJI1");
+            Directory.CreateDirectory(kouji);
+            File.Copy(Environment.GetEnvironmentVariable("TEMP") + @"\NouhinKey\TOUROKU.XML", Path.Combine(kouji, "TOUROKU.XML"));
+            File.WriteAllText(Path.Combine(kouji, "GENKYO01.PDF"), "%PDF-1.4");
+            File.WriteAllText(Path.Combine(kouji, "MEMO.TXT"), "memo");
+            var empty = Path.Combine(typeB, "KOUJI2");
+            Directory.CreateDirectory(empty);
+            File.WriteAllText(Path.Combine(empty, "GENKYO01.PDF"), "%PDF-1.4");
+            Assert.Equal(new[] { "1 異常 ZZ0-3220 KOUJI1/", "1 異常 ZZ0-3055 KOUJI2/" }, Check(typeB));
+        }
+    
+        [Fact]
+        public void カタログ_指摘の文にパラメータが入り警告は警告として出る()
+        {
+            var work = Path.Combine(folder, "SURVEY", "KITEN", "WORK", "KTN_1");
+            File.Move(Path.Combine(work, "KJ1F1001.PDF"), Path.Combine(work, "MEMO0001.PDF"));
+            SetElement(@"SURVEY\KITEN\SURV_KTN.XML", "測量成果ファイル名", "MEMO0001.PDF");
+            SetElement("INDEX_D.XML", "測地系", "05");
             var result = CheckHelper.RunCheck(folder);
-            output.WriteLine(CheckHelper.Dump(result));
-            Assert.Empty(result);
+            var warning = result.Single(e => e.ErrorCode == "SM0-3185");
+            Assert.Equal(Constant.HanteiLevelKekoku, warning.HanteiLevel);
+            Assert.Equal("測量情報（KITEN/WORK/KTN_1、基準点網図、MEMO0001.PDF）の記載を確認してください（警告）。", warning.Naiyo);
+            var error = result.Single(e => e.ErrorCode == "ID1-3128");
+            Assert.Equal(Constant.HanteiLevelIzyo, error.HanteiLevel);
+            Assert.Equal("[測地系]の値が正しくありません。", error.Naiyo);
+            Assert.DoesNotContain(result, e => e.Naiyo == "未登録のエラーコードです。");
         }
     }
 }

@@ -1532,7 +1532,7 @@ namespace Nouhin.Src.Model.Check
                         return ret;
                     }
 
-                    strFileExt = Path.GetExtension(strFileName);
+                    strFileExt = Path.GetExtension(strFileName).Substring(1);
                     for (int i = 0; i < strFileExt.Length; i++)
                     {
                         if (!StringUtil.IsHalfAlphaLDigits(strFileExt.Substring(i, 1)))
