@@ -20,12 +20,16 @@ namespace Nouhin.Tests
     /// </summary>
     internal static class CheckHelper
     {
+        /// <summary>06A画面の中止ボタンが押された状態でチェックするか</summary>
+        public static bool Canceled;
+
         /// <summary>
         /// 鍵ファイルチェックが終わった状態にする（BasePropertyと鍵フォルダのファイル）
         /// </summary>
         public static void KeyState(string seikahinType = Constant.TypeA)
         {
             var keyFolder = FormHelper.Prepare();
+            Canceled = false;
             foreach (var file in Directory.GetFiles(Path.Combine(Environment.CurrentDirectory, "Data", "Key")))
             {
                 File.Copy(file, Path.Combine(keyFolder, Path.GetFileName(file)), true);
@@ -114,7 +118,7 @@ namespace Nouhin.Tests
                 model.ProgressDlg += () => { };
                 model.CanceledDlg += () => { };
                 model.UpdateMessageDlg += (message, index) => { };
-                model.GetCanceledFlgDlg += () => false;
+                model.GetCanceledFlgDlg += () => Canceled;
                 model.CompleteDlg += () => done = true;
                 model.CheckInit();
                 if (model.PreparedCheck())

@@ -55,7 +55,20 @@ namespace Nouhin.Tests
         /// <summary>画面の非公開フィールド（部品）を取得する</summary>
         public static T Get<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, Flags).GetValue(form);
+            var type = form.GetType();
+            while (type.GetField(name, Flags) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(name, Flags).GetValue(form);
+        }
+
+        /// <summary>ファイル保存ダイアログ（monoの画面）でファイル名を入れて保存を押す</summary>
+        public static void SaveAs(Form dialogForm, string path)
+        {
+            var dialog = Get<FileDialog>(dialogForm, "owner");
+            Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Flags).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
         }
 
         /// <summary>画面のイベントハンドラを呼ぶ</summary>
@@ -85,11 +98,15 @@ namespace Nouhin.Tests
                     }
                     else
                     {
-                        handler?.Invoke(form);
-                        if (form.Visible)
+                        // 画面の操作はタイマーの処理の外で行う（操作中に開く画面も捕まえるため）
+                        form.BeginInvoke((Action)(() =>
                         {
-                            form.Close();
-                        }
+                            handler?.Invoke(form);
+                            if (form.Visible)
+                            {
+                                form.Close();
+                            }
+                        }));
                     }
                 }
             };

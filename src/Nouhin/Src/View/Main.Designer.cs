@@ -24,9 +24,20 @@ namespace Nouhin.Src.View
 
         private void InitializeComponent()
         {
+            this.btnSeikahinCheck = new System.Windows.Forms.Button();
             this.btnVersion = new System.Windows.Forms.Button();
             this.btnShuryo = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // btnSeikahinCheck
+            // 
+            this.btnSeikahinCheck.Location = new System.Drawing.Point(40, 20);
+            this.btnSeikahinCheck.Name = "btnSeikahinCheck";
+            this.btnSeikahinCheck.Size = new System.Drawing.Size(220, 30);
+            this.btnSeikahinCheck.TabIndex = 0;
+            this.btnSeikahinCheck.Text = "成果品チェック(&C)";
+            this.btnSeikahinCheck.UseVisualStyleBackColor = true;
+            this.btnSeikahinCheck.Click += new System.EventHandler(this.BtnSeikahinCheck_Click);
             // 
             // btnVersion
             // 
@@ -54,6 +65,7 @@ namespace Nouhin.Src.View
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(300, 190);
             this.ControlBox = true;
+            this.Controls.Add(this.btnSeikahinCheck);
             this.Controls.Add(this.btnVersion);
             this.Controls.Add(this.btnShuryo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -68,6 +80,7 @@ namespace Nouhin.Src.View
 
         #endregion
 
+        private System.Windows.Forms.Button btnSeikahinCheck;
         private System.Windows.Forms.Button btnVersion;
         private System.Windows.Forms.Button btnShuryo;
     }

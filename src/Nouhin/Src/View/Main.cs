@@ -1,3 +1,6 @@
+using Nouhin.Src.Common.Definitions;
+using Nouhin.Src.Model;
+using Nouhin.Src.Prop;
 using System;
 using System.Windows.Forms;
 
@@ -15,6 +18,60 @@ namespace Nouhin.Src.View
         {
             logger.Info("START");
             InitializeComponent();
+            logger.Info("END");
+        }
+
+        /// <summary>
+        /// 成果品チェックボタン押下時イベント（前回の続きがあれば再開するかを選んでウィザードを始める）
+        /// </summary>
+        /// <param name="sender">イベント発生飛び元オブジェクト</param>
+        /// <param name="e">イベント値</param>
+        private void BtnSeikahinCheck_Click(object sender, EventArgs e)
+        {
+            logger.Info("START");
+            try
+            {
+                var model = new MainModel();
+                model.CreateWizardPorp();
+
+                string formId = Constant.FormIdWizard01A;
+                if (string.IsNullOrEmpty(BaseProperty.wizardProperty.REStart) || Constant.CheckEndFlgOK.Equals(BaseProperty.wizardProperty.CheckEndFlg))
+                {
+                    // 前回のチェックが終わっている場合は最初から
+                    model.WizardInfoClear();
+                }
+                else
+                {
+                    using (var selectProcess = new SelectProcess())
+                    {
+                        selectProcess.ShowDialog(this);
+                        if (selectProcess.SelectRetCode == Constant.FormSelectRtnCodeFirst)
+                        {
+                            model.WizardInfoClear();
+                        }
+                        else if (selectProcess.SelectRetCode == Constant.FormSelectRtnCodeLast)
+                        {
+                            // フォルダがなくなっている場合はメディア選択から
+                            formId = FolderCheck() ? BaseProperty.wizardProperty.REStart : Constant.FormIdWizard03A;
+                        }
+                        else
+                        {
+                            return;
+                        }
+                    }
+                }
+
+                using (var wizard = new Wizard())
+                {
+                    wizard.Owner = this;
+                    wizard.StartWizard(formId);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.Error("成果品チェックボタン押下でエラーが発生しました。", ex);
+                ExitApp(ex.GetType().ToString());
+            }
             logger.Info("END");
         }
 

@@ -32,6 +32,8 @@ namespace Nouhin.Src.Common.Definitions
     public const string CheckEndFlgNG = "0";
     /// <summary>成果品チェック終了</summary>
     public const string CheckEndFlgOK = "1";
+    /// <summary>ウィザードの確認済み（登録票確認、納品データ情報確認）</summary>
+    public const string WizardKakuninZumi = "1";
     #endregion
 
     #region ファイル・フォルダパス
@@ -125,6 +127,7 @@ namespace Nouhin.Src.Common.Definitions
     public const string FileOpenDialogTypeCri = "鍵ファイル(*.cri)|*.cri|すべてのファイル(*.*)|*.*";
     public const string FileOpenDialogTypeXml = "XMLファイル(*.xml)|*.xml";
     public const string FileSaveDialogTypeXml = "XMLファイル(*.xml)|*.xml";
+    public const string FileSaveDialogTypeCsv = "CSVファイル(*.csv)|*.csv";
     public const string FileOpenDialogTitle = "ファイルを開く";
     public const string FileSaveDialogTitle = "名前を付けて保存";
     public const string FolderOpenDialogTitle = "成果品フォルダを選択してください。";
