@@ -25,6 +25,7 @@ namespace Nouhin.Src.View
         private void InitializeComponent()
         {
             this.btnSeikahinCheck = new System.Windows.Forms.Button();
+            this.btnTouroku = new System.Windows.Forms.Button();
             this.btnVersion = new System.Windows.Forms.Button();
             this.btnShuryo = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -38,6 +39,16 @@ namespace Nouhin.Src.View
             this.btnSeikahinCheck.Text = "成果品チェック(&C)";
             this.btnSeikahinCheck.UseVisualStyleBackColor = true;
             this.btnSeikahinCheck.Click += new System.EventHandler(this.BtnSeikahinCheck_Click);
+            // 
+            // btnTouroku
+            // 
+            this.btnTouroku.Location = new System.Drawing.Point(40, 60);
+            this.btnTouroku.Name = "btnTouroku";
+            this.btnTouroku.Size = new System.Drawing.Size(220, 30);
+            this.btnTouroku.TabIndex = 1;
+            this.btnTouroku.Text = "登録票(&T)";
+            this.btnTouroku.UseVisualStyleBackColor = true;
+            this.btnTouroku.Click += new System.EventHandler(this.BtnTouroku_Click);
             // 
             // btnVersion
             // 
@@ -66,6 +77,7 @@ namespace Nouhin.Src.View
             this.ClientSize = new System.Drawing.Size(300, 190);
             this.ControlBox = true;
             this.Controls.Add(this.btnSeikahinCheck);
+            this.Controls.Add(this.btnTouroku);
             this.Controls.Add(this.btnVersion);
             this.Controls.Add(this.btnShuryo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -81,6 +93,7 @@ namespace Nouhin.Src.View
         #endregion
 
         private System.Windows.Forms.Button btnSeikahinCheck;
+        private System.Windows.Forms.Button btnTouroku;
         private System.Windows.Forms.Button btnVersion;
         private System.Windows.Forms.Button btnShuryo;
     }

@@ -76,6 +76,29 @@ namespace Nouhin.Src.View
         }
 
         /// <summary>
+        /// 登録票ボタン押下時イベント（登録票の確認・編集画面を開く）
+        /// </summary>
+        /// <param name="sender">イベント発生飛び元オブジェクト</param>
+        /// <param name="e">イベント値</param>
+        private void BtnTouroku_Click(object sender, EventArgs e)
+        {
+            logger.Info("START");
+            try
+            {
+                using (var touroku = new Touroku())
+                {
+                    touroku.ShowDialog(this);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.Error("登録票ボタン押下でエラーが発生しました。", ex);
+                ExitApp(ex.GetType().ToString());
+            }
+            logger.Info("END");
+        }
+
+        /// <summary>
         /// バージョン情報ボタン押下時イベント
         /// </summary>
         /// <param name="sender">イベント発生飛び元オブジェクト</param>

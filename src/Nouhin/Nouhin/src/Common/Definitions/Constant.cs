@@ -66,7 +66,7 @@ namespace Nouhin.Src.Common.Definitions
     /// <summary>登録票定義ファイル（実行フォルダ配下）</summary>
     public const string TourokudefFilePath = "\\Config\\tourokudef.csv";
     /// <summary>登録票スタイルファイル（実行フォルダ配下）</summary>
-    public const string TourokuStyleFilePath = "\\Config\\JH_CI01.XSL";
+    public const string TourokuStyleFilePath = "\\Config\\TourokuStyle.xml";
     /// <summary>INDEX_D.XMLのスタイルファイル（実行フォルダ配下）</summary>
     public const string IndexStyleFilePath = "\\Config\\JH_CI02.XSL";
     /// <summary>JH_CI02.XSL（成果品フォルダ配下）</summary>
@@ -294,7 +294,7 @@ namespace Nouhin.Src.Common.Definitions
     /// <summary>コンボの親項目</summary>
     public const string TourokuEnvCombParent = "parent";
     /// <summary>登録票定義ファイルの項目数</summary>
-    public const int TourokuDefFileItemCount = 13;
+    public const int TourokuDefFileItemCount = 10;
     /// <summary>グリッドの列名</summary>
     public const string ColumnNameCategory = "項目";
     public const string ColumnNameInput = "入力";
