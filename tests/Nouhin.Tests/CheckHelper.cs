@@ -20,8 +20,6 @@ namespace Nouhin.Tests
     /// </summary>
     internal static class CheckHelper
     {
-        /// <summary>06A画面の中止ボタンが押された状態でチェックするか</summary>
-        public static bool Canceled;
 
         /// <summary>
         /// 鍵ファイルチェックが終わった状態にする（BasePropertyと鍵フォルダのファイル）
@@ -29,7 +27,6 @@ namespace Nouhin.Tests
         public static void KeyState(string seikahinType = Constant.TypeA)
         {
             var keyFolder = FormHelper.Prepare();
-            Canceled = false;
             foreach (var file in Directory.GetFiles(Path.Combine(Environment.CurrentDirectory, "Data", "Key")))
             {
                 File.Copy(file, Path.Combine(keyFolder, Path.GetFileName(file)), true);
@@ -118,7 +115,7 @@ namespace Nouhin.Tests
                 model.ProgressDlg += () => { };
                 model.CanceledDlg += () => { };
                 model.UpdateMessageDlg += (message, index) => { };
-                model.GetCanceledFlgDlg += () => Canceled;
+                model.GetCanceledFlgDlg += () => false;
                 model.CompleteDlg += () => done = true;
                 model.CheckInit();
                 if (model.PreparedCheck())

@@ -128,15 +128,6 @@ namespace Nouhin.Tests
         }
 
         [Fact]
-        public void 中止_中止ボタンが押されているとルートのチェックの後で止まる()
-        {
-            CheckHelper.Canceled = true;
-            SetElement("INDEX_D.XML", "測地系", "05");
-            File.Delete(Path.Combine(folder, "DRAWING", "C0PL001Z.DWG"));
-            Assert.Equal(new[] { "1 異常 ID1-3128 INDEX_D.XML" }, Check());
-        }
-
-        [Fact]
         public void 事前チェック_登録票の契約番号が違えばチェックせずerr_xmlを書く()
         {
             var touroku = Environment.GetEnvironmentVariable("TEMP") + @"\NouhinKey\TOUROKU.XML";

@@ -197,5 +197,36 @@ namespace Nouhin.Tests
             });
             Assert.Equal(new[] { "SelectProcess", "Wizard03A", first }, restarted);
         }
+    
+        [Fact]
+        public void 中止を押した06A画面はルートのチェックの後で止まり結果ファイルを書かない()
+        {
+            var folder = CheckHelper.NewDelivery();
+            var index = XDocument.Load(Path.Combine(folder, "INDEX_D.XML"));
+            index.Descendants("測地系").First().Value = "05";
+            index.Save(Path.Combine(folder, "INDEX_D.XML"));
+            File.Delete(Path.Combine(folder, "DRAWING", "C0PL001Z.DWG"));
+            BaseProperty.wizardProperty.Folder = new List<string> { folder };
+            FileUtil.DeleteFile(Environment.CurrentDirectory + Constant.HtmlError);
+            string message = null;
+            FormHelper.OnNewThread(() =>
+            {
+                using (var wizard06A = new Wizard06A())
+                {
+                    FormHelper.Click(wizard06A, "BtnChushi_Click");
+                    wizard06A.Show();
+                    var btnModoru = FormHelper.Get<Button>(wizard06A, "btnModoru");
+                    while (!btnModoru.Enabled)
+                    {
+                        Application.DoEvents();
+                    }
+                    message = FormHelper.Get<Label>(wizard06A, "lblMessage").Text;
+                }
+            });
+            Assert.Equal("チェックを中止しました。", message);
+            Assert.Equal(new[] { "ID1-3128" }, BaseProperty.errorXmlProperty.ErrorInfoList.Select(e => e.ErrorCode));
+            Assert.False(File.Exists(Environment.CurrentDirectory + Constant.HtmlError));
+            Assert.NotEqual(Constant.CheckEndFlgOK, BaseProperty.wizardProperty.CheckEndFlg);
+        }
     }
 }
