@@ -66,7 +66,9 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void ChkKakunin_CheckedChanged(object sender, EventArgs e)
         {
+            logger.Info("START");
             btnTsugi.Enabled = chkKakunin.Checked;
+            logger.Info("END");
         }
 
         /// <summary>
@@ -99,8 +101,10 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void BtnCancel_Click(object sender, EventArgs e)
         {
+            logger.Info("START");
             RetCode = Constant.FormRtnCodeCancel;
             Close();
+            logger.Info("END");
         }
     }
 }

@@ -65,7 +65,9 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void ChkKakunin_CheckedChanged(object sender, EventArgs e)
         {
+            logger.Info("START");
             btnTsugi.Enabled = chkKakunin.Checked;
+            logger.Info("END");
         }
 
         /// <summary>
@@ -75,8 +77,10 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void BtnModoru_Click(object sender, EventArgs e)
         {
+            logger.Info("START");
             RetCode = Constant.FormRtnCodeBack;
             Close();
+            logger.Info("END");
         }
 
         /// <summary>
@@ -109,8 +113,10 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void BtnCancel_Click(object sender, EventArgs e)
         {
+            logger.Info("START");
             RetCode = Constant.FormRtnCodeCancel;
             Close();
+            logger.Info("END");
         }
     }
 }

@@ -132,8 +132,10 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void BtnSakujo_Click(object sender, EventArgs e)
         {
+            logger.Info("START");
             lstFolder.Items.RemoveAt(lstFolder.Items.Count - 1);
             SaveFolder();
+            logger.Info("END");
         }
 
         /// <summary>
@@ -143,8 +145,10 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void BtnModoru_Click(object sender, EventArgs e)
         {
+            logger.Info("START");
             RetCode = Constant.FormRtnCodeBack;
             Close();
+            logger.Info("END");
         }
 
         /// <summary>
@@ -154,8 +158,10 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void BtnTsugi_Click(object sender, EventArgs e)
         {
+            logger.Info("START");
             RetCode = Constant.FormRtnCodeNext;
             Close();
+            logger.Info("END");
         }
 
         /// <summary>
@@ -165,8 +171,10 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void BtnCancel_Click(object sender, EventArgs e)
         {
+            logger.Info("START");
             RetCode = Constant.FormRtnCodeCancel;
             Close();
+            logger.Info("END");
         }
     }
 }

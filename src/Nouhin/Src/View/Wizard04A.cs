@@ -52,8 +52,10 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void BtnModoru_Click(object sender, EventArgs e)
         {
+            logger.Info("START");
             RetCode = Constant.FormRtnCodeBack;
             Close();
+            logger.Info("END");
         }
 
         /// <summary>
@@ -92,8 +94,10 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void BtnCancel_Click(object sender, EventArgs e)
         {
+            logger.Info("START");
             RetCode = Constant.FormRtnCodeCancel;
             Close();
+            logger.Info("END");
         }
     }
 }

@@ -175,8 +175,10 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void BtnModoru_Click(object sender, EventArgs e)
         {
+            logger.Info("START");
             RetCode = Constant.FormRtnCodeBack;
             Close();
+            logger.Info("END");
         }
 
         /// <summary>
@@ -186,8 +188,10 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void BtnTsugi_Click(object sender, EventArgs e)
         {
+            logger.Info("START");
             RetCode = Constant.FormRtnCodeNext;
             Close();
+            logger.Info("END");
         }
 
         /// <summary>
@@ -197,8 +201,10 @@ namespace Nouhin.Src.View
         /// <param name="e">イベント値</param>
         private void BtnCancel_Click(object sender, EventArgs e)
         {
+            logger.Info("START");
             RetCode = Constant.FormRtnCodeCancel;
             Close();
+            logger.Info("END");
         }
     }
 }
