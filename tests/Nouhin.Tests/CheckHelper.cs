@@ -133,11 +133,7 @@ namespace Nouhin.Tests
                         }
                     });
                     thread.Start();
-                    while (!done || thread.IsAlive)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(10);
-                    }
+                    FormHelper.WaitUntil(() => done && !thread.IsAlive);
                     if (error != null)
                     {
                         throw new Exception("成果品チェックでエラーが発生しました。", error);

@@ -52,6 +52,21 @@ namespace Nouhin.Tests
             }
         }
 
+        /// <summary>画面の処理を進めながら、条件が満たされるまで待つ（1分で打ち切る）</summary>
+        public static void WaitUntil(Func<bool> condition)
+        {
+            var limit = DateTime.Now.AddMinutes(1);
+            while (!condition())
+            {
+                if (DateTime.Now > limit)
+                {
+                    throw new TimeoutException("画面の処理が終わりませんでした。");
+                }
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
         /// <summary>画面の非公開フィールド（部品）を取得する</summary>
         public static T Get<T>(object form, string name)
         {

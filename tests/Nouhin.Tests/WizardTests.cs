@@ -130,10 +130,7 @@ namespace Nouhin.Tests
                                 break;
                             case "Wizard06A":
                                 var btnTsugi = FormHelper.Get<Button>(form, "btnTsugi");
-                                while (!btnTsugi.Enabled)
-                                {
-                                    Application.DoEvents();
-                                }
+                                FormHelper.WaitUntil(() => btnTsugi.Enabled);
                                 errorCount = FormHelper.Get<Label>(form, "lblErrorCount").Text;
                                 FormHelper.Click(form, "BtnTsugi_Click");
                                 break;
@@ -216,10 +213,7 @@ namespace Nouhin.Tests
                     FormHelper.Click(wizard06A, "BtnChushi_Click");
                     wizard06A.Show();
                     var btnModoru = FormHelper.Get<Button>(wizard06A, "btnModoru");
-                    while (!btnModoru.Enabled)
-                    {
-                        Application.DoEvents();
-                    }
+                    FormHelper.WaitUntil(() => btnModoru.Enabled);
                     message = FormHelper.Get<Label>(wizard06A, "lblMessage").Text;
                 }
             });
