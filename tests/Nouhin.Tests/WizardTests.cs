@@ -170,7 +170,7 @@ namespace Nouhin.Tests
                                 break;
                             case "Wizard03A":
                                 FormHelper.Click(form, "BtnTsuika_Click");
-                                FormHelper.Click(form, "BtnCancel_Click");
+                                FormHelper.Click(form, "BtnWizardCancel_Click");
                                 break;
                             case "SelectMedia":
                                 SelectFolder(form, first);

@@ -195,6 +195,32 @@ namespace Nouhin.Src.View
             logger.Info("END");
         }
 
+        /// <summary>
+        /// ウィザード画面の戻るボタン押下時イベント
+        /// </summary>
+        /// <param name="sender">イベント発生飛び元オブジェクト</param>
+        /// <param name="e">イベント値</param>
+        protected void BtnWizardModoru_Click(object sender, EventArgs e)
+        {
+            logger.Info("START");
+            RetCode = Constant.FormRtnCodeBack;
+            Close();
+            logger.Info("END");
+        }
+
+        /// <summary>
+        /// ウィザード画面のキャンセルボタン押下時イベント
+        /// </summary>
+        /// <param name="sender">イベント発生飛び元オブジェクト</param>
+        /// <param name="e">イベント値</param>
+        protected void BtnWizardCancel_Click(object sender, EventArgs e)
+        {
+            logger.Info("START");
+            RetCode = Constant.FormRtnCodeCancel;
+            Close();
+            logger.Info("END");
+        }
+
         #region Windows フォーム デザイナで生成されたコード
 
         /// <summary>

@@ -80,7 +80,7 @@ namespace Nouhin.Src.View
             this.btnCancel.TabIndex = 4;
             this.btnCancel.Text = "キャンセル";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.BtnCancel_Click);
+            this.btnCancel.Click += new System.EventHandler(this.BtnWizardCancel_Click);
             // 
             // Wizard01A
             // 

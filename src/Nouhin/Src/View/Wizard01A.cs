@@ -93,18 +93,5 @@ namespace Nouhin.Src.View
             }
             logger.Info("END");
         }
-
-        /// <summary>
-        /// キャンセルボタン押下時イベント
-        /// </summary>
-        /// <param name="sender">イベント発生飛び元オブジェクト</param>
-        /// <param name="e">イベント値</param>
-        private void BtnCancel_Click(object sender, EventArgs e)
-        {
-            logger.Info("START");
-            RetCode = Constant.FormRtnCodeCancel;
-            Close();
-            logger.Info("END");
-        }
     }
 }

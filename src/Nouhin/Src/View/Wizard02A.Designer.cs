@@ -71,7 +71,7 @@ namespace Nouhin.Src.View
             this.btnModoru.TabIndex = 3;
             this.btnModoru.Text = "< 戻る(&B)";
             this.btnModoru.UseVisualStyleBackColor = true;
-            this.btnModoru.Click += new System.EventHandler(this.BtnModoru_Click);
+            this.btnModoru.Click += new System.EventHandler(this.BtnWizardModoru_Click);
             // 
             // btnTsugi
             // 
@@ -91,7 +91,7 @@ namespace Nouhin.Src.View
             this.btnCancel.TabIndex = 5;
             this.btnCancel.Text = "キャンセル";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.BtnCancel_Click);
+            this.btnCancel.Click += new System.EventHandler(this.BtnWizardCancel_Click);
             // 
             // Wizard02A
             // 

@@ -79,7 +79,7 @@ namespace Nouhin.Src.View
             this.btnModoru.TabIndex = 4;
             this.btnModoru.Text = "< 戻る(&B)";
             this.btnModoru.UseVisualStyleBackColor = true;
-            this.btnModoru.Click += new System.EventHandler(this.BtnModoru_Click);
+            this.btnModoru.Click += new System.EventHandler(this.BtnWizardModoru_Click);
             // 
             // btnTsugi
             // 
@@ -99,7 +99,7 @@ namespace Nouhin.Src.View
             this.btnCancel.TabIndex = 6;
             this.btnCancel.Text = "キャンセル";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.BtnCancel_Click);
+            this.btnCancel.Click += new System.EventHandler(this.BtnWizardCancel_Click);
             // 
             // Wizard03A
             // 

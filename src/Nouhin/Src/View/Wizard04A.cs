@@ -46,19 +46,6 @@ namespace Nouhin.Src.View
         }
 
         /// <summary>
-        /// 戻るボタン押下時イベント
-        /// </summary>
-        /// <param name="sender">イベント発生飛び元オブジェクト</param>
-        /// <param name="e">イベント値</param>
-        private void BtnModoru_Click(object sender, EventArgs e)
-        {
-            logger.Info("START");
-            RetCode = Constant.FormRtnCodeBack;
-            Close();
-            logger.Info("END");
-        }
-
-        /// <summary>
         /// 次へボタン押下時イベント（フォルダがあることを確認する）
         /// </summary>
         /// <param name="sender">イベント発生飛び元オブジェクト</param>
@@ -84,19 +71,6 @@ namespace Nouhin.Src.View
                 logger.Error("次へボタン押下でエラーが発生しました。", ex);
                 ExitApp(ex.GetType().ToString());
             }
-            logger.Info("END");
-        }
-
-        /// <summary>
-        /// キャンセルボタン押下時イベント
-        /// </summary>
-        /// <param name="sender">イベント発生飛び元オブジェクト</param>
-        /// <param name="e">イベント値</param>
-        private void BtnCancel_Click(object sender, EventArgs e)
-        {
-            logger.Info("START");
-            RetCode = Constant.FormRtnCodeCancel;
-            Close();
             logger.Info("END");
         }
     }

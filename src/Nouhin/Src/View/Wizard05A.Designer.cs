@@ -57,7 +57,7 @@ namespace Nouhin.Src.View
             this.btnModoru.TabIndex = 2;
             this.btnModoru.Text = "< 戻る(&B)";
             this.btnModoru.UseVisualStyleBackColor = true;
-            this.btnModoru.Click += new System.EventHandler(this.BtnModoru_Click);
+            this.btnModoru.Click += new System.EventHandler(this.BtnWizardModoru_Click);
             // 
             // btnTsugi
             // 
@@ -77,7 +77,7 @@ namespace Nouhin.Src.View
             this.btnCancel.TabIndex = 4;
             this.btnCancel.Text = "キャンセル";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.BtnCancel_Click);
+            this.btnCancel.Click += new System.EventHandler(this.BtnWizardCancel_Click);
             // 
             // Wizard05A
             // 

@@ -45,19 +45,6 @@ namespace Nouhin.Src.View
         }
 
         /// <summary>
-        /// 戻るボタン押下時イベント
-        /// </summary>
-        /// <param name="sender">イベント発生飛び元オブジェクト</param>
-        /// <param name="e">イベント値</param>
-        private void BtnModoru_Click(object sender, EventArgs e)
-        {
-            logger.Info("START");
-            RetCode = Constant.FormRtnCodeBack;
-            Close();
-            logger.Info("END");
-        }
-
-        /// <summary>
         /// チェック開始ボタン押下時イベント（エラー件数を保存する）
         /// </summary>
         /// <param name="sender">イベント発生飛び元オブジェクト</param>
@@ -85,19 +72,6 @@ namespace Nouhin.Src.View
                 logger.Error("チェック開始ボタン押下でエラーが発生しました。", ex);
                 ExitApp(ex.GetType().ToString());
             }
-            logger.Info("END");
-        }
-
-        /// <summary>
-        /// キャンセルボタン押下時イベント
-        /// </summary>
-        /// <param name="sender">イベント発生飛び元オブジェクト</param>
-        /// <param name="e">イベント値</param>
-        private void BtnCancel_Click(object sender, EventArgs e)
-        {
-            logger.Info("START");
-            RetCode = Constant.FormRtnCodeCancel;
-            Close();
             logger.Info("END");
         }
     }

@@ -169,19 +169,6 @@ namespace Nouhin.Src.View
         }
 
         /// <summary>
-        /// 戻るボタン押下時イベント
-        /// </summary>
-        /// <param name="sender">イベント発生飛び元オブジェクト</param>
-        /// <param name="e">イベント値</param>
-        private void BtnModoru_Click(object sender, EventArgs e)
-        {
-            logger.Info("START");
-            RetCode = Constant.FormRtnCodeBack;
-            Close();
-            logger.Info("END");
-        }
-
-        /// <summary>
         /// 完了ボタン押下時イベント
         /// </summary>
         /// <param name="sender">イベント発生飛び元オブジェクト</param>
@@ -190,19 +177,6 @@ namespace Nouhin.Src.View
         {
             logger.Info("START");
             RetCode = Constant.FormRtnCodeNext;
-            Close();
-            logger.Info("END");
-        }
-
-        /// <summary>
-        /// キャンセルボタン押下時イベント
-        /// </summary>
-        /// <param name="sender">イベント発生飛び元オブジェクト</param>
-        /// <param name="e">イベント値</param>
-        private void BtnCancel_Click(object sender, EventArgs e)
-        {
-            logger.Info("START");
-            RetCode = Constant.FormRtnCodeCancel;
             Close();
             logger.Info("END");
         }
