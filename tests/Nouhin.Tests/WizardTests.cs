@@ -90,17 +90,13 @@ namespace Nouhin.Tests
             Assert.Equal(0, count);
         }
 
-        [Fact]
-        public void メイン画面から6画面を進めて2枚のメディアをチェックする()
+        /// <summary>
+        /// メイン画面から6画面を進めてフォルダをチェックし（CSVはcsvに保存）、開いた画面の名前を返す
+        /// </summary>
+        private static List<string> RunWizard(string csv, out string errorCount, params string[] folders)
         {
-            var first = CheckHelper.NewDelivery();
-            var second = SecondMedia(first);
-            var index = XDocument.Load(Path.Combine(first, "INDEX_D.XML"));
-            index.Descendants("測地系").First().Value = "05";
-            index.Save(Path.Combine(first, "INDEX_D.XML"));
-            var csv = Path.Combine(first, "result.csv");
             var seen = new List<string>();
-            string errorCount = null;
+            string count = null;
             FormHelper.OnNewThread(() =>
             {
                 using (var main = new Main())
@@ -117,12 +113,18 @@ namespace Nouhin.Tests
                                 FormHelper.Click(form, "BtnTsugi_Click");
                                 break;
                             case "Wizard03A":
-                                FormHelper.Click(form, "BtnTsuika_Click");
-                                FormHelper.Click(form, "BtnTsuika_Click");
-                                FormHelper.Click(form, "BtnTsugi_Click");
+                                // 使える（Enabledの）ボタンだけを押す
+                                foreach (var folder in folders.Where(folder => FormHelper.Get<Button>(form, "btnTsuika").Enabled))
+                                {
+                                    FormHelper.Click(form, "BtnTsuika_Click");
+                                }
+                                if (FormHelper.Get<Button>(form, "btnTsugi").Enabled)
+                                {
+                                    FormHelper.Click(form, "BtnTsugi_Click");
+                                }
                                 break;
                             case "SelectMedia":
-                                SelectFolder(form, seen.Count(name => name == "SelectMedia") == 1 ? first : second);
+                                SelectFolder(form, folders[seen.Count(name => name == "SelectMedia") - 1]);
                                 break;
                             case "Wizard04A":
                             case "Wizard05A":
@@ -130,8 +132,8 @@ namespace Nouhin.Tests
                                 break;
                             case "Wizard06A":
                                 var btnTsugi = FormHelper.Get<Button>(form, "btnTsugi");
-                                FormHelper.WaitUntil(() => btnTsugi.Enabled);
-                                errorCount = FormHelper.Get<Label>(form, "lblErrorCount").Text;
+                                FormHelper.WaitUntil(() => btnTsugi.Enabled || !form.Visible);
+                                count = FormHelper.Get<Label>(form, "lblErrorCount").Text;
                                 FormHelper.Click(form, "BtnTsugi_Click");
                                 break;
                             default:
@@ -141,11 +143,43 @@ namespace Nouhin.Tests
                     });
                 }
             });
+            errorCount = count;
+            return seen;
+        }
+
+        [Fact]
+        public void メイン画面から6画面を進めて2枚のメディアをチェックする()
+        {
+            var first = CheckHelper.NewDelivery();
+            var second = SecondMedia(first);
+            var index = XDocument.Load(Path.Combine(first, "INDEX_D.XML"));
+            index.Descendants("測地系").First().Value = "05";
+            index.Save(Path.Combine(first, "INDEX_D.XML"));
+            var csv = Path.Combine(first, "result.csv");
+            var seen = RunWizard(csv, out string errorCount, first, second);
             Assert.Equal("Wizard01A,Wizard02A,Wizard03A,SelectMedia,SelectMedia,Wizard04A,Wizard05A,Wizard06A,DialogForm", string.Join(",", seen));
             Assert.Equal("エラー：1件", errorCount);
             var err = XDocument.Load(Environment.CurrentDirectory + Constant.HtmlError);
             Assert.Equal("ID1-3128", err.Descendants("確認事項_異常内容").Single().Element("エラーコード").Value);
             Assert.Contains("ID1-3128", File.ReadAllText(csv, System.Text.Encoding.GetEncoding("Shift_JIS")));
+            Assert.Equal(Constant.CheckEndFlgOK, BaseProperty.wizardProperty.CheckEndFlg);
+        }
+
+        [Fact]
+        public void タイプBのフォルダをメイン画面から6画面を進めてチェックする()
+        {
+            CheckHelper.KeyState(Constant.TypeB);
+            var typeB = Path.Combine(Path.GetTempPath(), "typeb" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(typeB, "BUNSHO01"));
+            Directory.CreateDirectory(Path.Combine(typeB, "BUNSHO02"));
+            File.Copy(Environment.GetEnvironmentVariable("TEMP") + @"\NouhinKey\TOUROKU.XML", Path.Combine(typeB, "BUNSHO01", "TOUROKU.XML"));
+            File.WriteAllText(Path.Combine(typeB, "BUNSHO01", "HOUKOKU.PDF"), "%PDF-1.4");
+            File.WriteAllText(Path.Combine(typeB, "BUNSHO02", "ZUMEN.PDF"), "%PDF-1.4");
+            var csv = Path.Combine(typeB, "result.csv");
+            var seen = RunWizard(csv, out string errorCount, typeB);
+            Assert.Equal("Wizard01A,Wizard02A,Wizard03A,SelectMedia,Wizard04A,Wizard05A,Wizard06A,DialogForm", string.Join(",", seen));
+            Assert.Equal("エラー：1件", errorCount);
+            Assert.Contains("ZZ0-3055", File.ReadAllText(csv, System.Text.Encoding.GetEncoding("Shift_JIS")));
             Assert.Equal(Constant.CheckEndFlgOK, BaseProperty.wizardProperty.CheckEndFlg);
         }
     

@@ -91,9 +91,11 @@ namespace Nouhin.Src.View
             int count = lstFolder.Items.Count;
             BaseProperty.wizardProperty.Folder = lstFolder.Items.Cast<string>().ToList();
             RefreshWizardFile();
-            btnTsuika.Enabled = count == 0 || count < MediaUtil.mediaTotal;
+            // タイプBはメディア総枚数がないため、フォルダの数を限らない
+            bool typeB = Constant.TypeB.Equals(BaseProperty.templateProperty.SeikahinType);
+            btnTsuika.Enabled = typeB || count == 0 || count < MediaUtil.mediaTotal;
             btnSakujo.Enabled = count > 0;
-            btnTsugi.Enabled = count > 0 && count == MediaUtil.mediaTotal;
+            btnTsugi.Enabled = count > 0 && (typeB || count == MediaUtil.mediaTotal);
         }
 
         /// <summary>

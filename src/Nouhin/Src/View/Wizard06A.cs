@@ -127,7 +127,11 @@ namespace Nouhin.Src.View
                 }
 
                 model.CopyCcdefFile();
-                model.CreateJhci02Xsl();
+                // タイプBの成果品にはINDEX_D.XMLがない
+                if (Constant.TypeA.Equals(BaseProperty.templateProperty.SeikahinType))
+                {
+                    model.CreateJhci02Xsl();
+                }
 
                 BaseProperty.wizardProperty.CheckEndFlg = Constant.CheckEndFlgOK;
                 RefreshWizardFile();
