@@ -180,7 +180,11 @@ namespace Nouhin.Tests
             File.Move(Path.Combine(work, "KJ1F1001.PDF"), Path.Combine(work, "MEMO0001.PDF"));
             SetElement(@"SURVEY\KITEN\SURV_KTN.XML", "測量成果ファイル名", "MEMO0001.PDF");
             SetElement("INDEX_D.XML", "測地系", "05");
+            SetElement("INDEX_D.XML", "適用要領基準", "NEXCO共通編199901");
             var result = CheckHelper.RunCheck(folder);
+            var mismatch = result.Single(e => e.ErrorCode == "ID1-3007");
+            Assert.Contains("「NEXCO共通編199901」", mismatch.Naiyo);
+            Assert.DoesNotContain("$$", mismatch.NaiyoHelp);
             var warning = result.Single(e => e.ErrorCode == "SM0-3185");
             Assert.Equal(Constant.HanteiLevelKekoku, warning.HanteiLevel);
             Assert.Equal("測量情報（KITEN/WORK/KTN_1、基準点網図、MEMO0001.PDF）の記載を確認してください（警告）。", warning.Naiyo);
