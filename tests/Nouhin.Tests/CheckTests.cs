@@ -155,6 +155,21 @@ namespace Nouhin.Tests
             Assert.Contains("ID1-3128", File.ReadAllText(csv, System.Text.Encoding.GetEncoding("Shift_JIS")));
             Assert.True(File.Exists(Path.Combine(folder, "CCDEF.FES")));
             Assert.Contains("JH_CI02.XSL", File.ReadAllText(Path.Combine(folder, "INDEX_D.XML")));
+            Assert.Contains("[測地系]の値が正しくありません。", TransformByStylesheet(errXml));
+            Assert.Contains("テスト業務", TransformByStylesheet(Path.Combine(folder, "INDEX_D.XML")));
+        }
+
+        /// <summary>XMLを、その xml-stylesheet が指すスタイル（XMLと同じフォルダ）で変換する</summary>
+        private static string TransformByStylesheet(string xmlPath)
+        {
+            var doc = XDocument.Load(xmlPath);
+            var stylesheet = doc.Nodes().OfType<XProcessingInstruction>().Single(p => p.Target == "xml-stylesheet");
+            var href = System.Text.RegularExpressions.Regex.Match(stylesheet.Data, "href=[\"']([^\"']+)").Groups[1].Value;
+            var xslt = new System.Xml.Xsl.XslCompiledTransform();
+            xslt.Load(Path.Combine(Path.GetDirectoryName(xmlPath), href));
+            var writer = new StringWriter();
+            xslt.Transform(doc.CreateReader(), null, writer);
+            return writer.ToString();
         }
 
         [Fact]
