@@ -98,11 +98,11 @@ namespace Nouhin.Src.Model
                             errorInfo.No = i.ToString();
                             list.Add(errorInfo.No);
                             list.Add(errorInfo.Media);
-                            list.Add(errorInfo.Basho);
+                            list.Add("\"" + errorInfo.Basho + "\"");
                             list.Add(errorInfo.HanteiLevel);
                             list.Add("\"" + errorInfo.ErrorCode + "\"");
                             list.Add(errorInfo.Shurui);
-                            list.Add("\"" + errorInfo.Shosai + "\"");
+                            list.Add("\"" + errorInfo.Shosai.Replace("\"", "\"\"") + "\"");
                             list.Add("\"" + errorInfo.ShosaiHelp + "\"");
 
                             String row = String.Join(",", list);
@@ -118,11 +118,11 @@ namespace Nouhin.Src.Model
                             errorInfo.No = i.ToString();
                             list.Add(errorInfo.No);
                             list.Add(errorInfo.Media);
-                            list.Add(errorInfo.Basho);
+                            list.Add("\"" + errorInfo.Basho + "\"");
                             list.Add(errorInfo.HanteiLevel);
                             list.Add("\"" + errorInfo.ErrorCode + "\"");
                             list.Add(errorInfo.Shurui);
-                            list.Add("\"" + errorInfo.Shosai + "\"");
+                            list.Add("\"" + errorInfo.Shosai.Replace("\"", "\"\"") + "\"");
                             list.Add("\"" + errorInfo.ShosaiHelp + "\"");
 
                             String row = String.Join(",", list);

@@ -267,9 +267,9 @@ namespace Nouhin.Src.Model.Check
                     string[] strArrLogLethe;
                     strArrLogLethe = XmlUtil.GetElement(XmlUtil.vntDoc, "電子簡略柱状図ファイル名");
                     for (int i = 0; i < strArrLogLethe.Length; i++) {
-                        if (!".P21".Equals(Path.GetExtension(strArrLogLethe[i])) &&
-                            !".DWG".Equals(Path.GetExtension(strArrLogLethe[i])) &&
-                            !".DXF".Equals(Path.GetExtension(strArrLogLethe[i]))) {
+                        if (!".P21".Equals(Path.GetExtension(strArrLogLethe[i]).ToUpper(new CultureInfo("ja-JP", false))) &&
+                            !".DWG".Equals(Path.GetExtension(strArrLogLethe[i]).ToUpper(new CultureInfo("ja-JP", false))) &&
+                            !".DXF".Equals(Path.GetExtension(strArrLogLethe[i]).ToUpper(new CultureInfo("ja-JP", false)))) {
                             //[{0}]の[{1}]の値「{2}」が正しくありません。拡張子が「.P21」「.DWG」「.DXF」以外となっています。
                             string strOutPutPath = ComUtil.SetPathEcd14(2, @"BORING/BORING.XML", "1");
                             ComUtil.ErrOutPut(intMedNo, @"BORING/BORING.XML", strOutPutPath + "3068", strArrLogLethe[i]);
@@ -631,7 +631,7 @@ namespace Nouhin.Src.Model.Check
                 // 参照先のﾁｪｯｸ
                 bool blnSokuchi = CheckUtil.ItemCheck(XmlUtil.vntDoc, intMedNo, @"BORING/DATA/" + strOutFileName, "測地系", false, CheckUtil.CheckKind.ckNoCheck.ToString(), 0, 0, "");
                 if (blnSokuchi){
-                    CheckMatchString(XmlUtil.vntDoc, intMedNo, "BORING/BORING.XML", "標題情報/経度緯度情報/測地系", false, CheckUtil.CheckKind.ckDigit.ToString(), 0, 2, new string[] { "0", "1" });
+                    CheckMatchString(XmlUtil.vntDoc, intMedNo, @"BORING/DATA/" + strOutFileName, "標題情報/経度緯度情報/測地系", false, CheckUtil.CheckKind.ckDigit.ToString(), 0, 2, new string[] { "0", "1" });
                 }
 
                 // 調査位置住所
@@ -1542,7 +1542,7 @@ namespace Nouhin.Src.Model.Check
                             }
                         } else if (arystrRanks[i].Length >= 3 && "SIT".Equals(arystrRanks[i].Substring(0, 3).Trim().ToUpper(new CultureInfo("ja-JP", false)))) {
                             //「SITnnnn」 書式を決まるかどうか
-                            if (arystrRanks[i].Length >=7 && !arystrRanks[i].Trim().Substring(3, 4).IsSNum()) {
+                            if (arystrRanks[i].Trim().Length != 7 || !arystrRanks[i].Trim().Substring(3, 4).IsSNum()) {
                                 if (string.Compare(arystrRanks[i].Trim().Substring(0, 3), "SIT") != 0) {
                                     //[フォルダ名]の値「{0}」が「SIT」で始まっていません
                                     string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
@@ -1775,7 +1775,7 @@ namespace Nouhin.Src.Model.Check
                             BaseProperty.xmlFileProperty.ListBoringTestFileName.Add(strFolderName + "\\" + XmlUtil.SelectNodesValue(XmlUtil.SelectNodesXElement(lstShikenInfo[intCountShikenInfo], "各種試験情報")[j], "電子データシートファイル名")[0]);
                             TSnnnmmmInfoProperty tSnnnmmmInfo = new TSnnnmmmInfoProperty();
                             tSnnnmmmInfo.ParentFolder = strFolderName;
-                            tSnnnmmmInfo.TSnnnmmmFolder = Path.ChangeExtension(XmlUtil.SelectNodesValue(XmlUtil.SelectNodesXElement(lstShikenInfo[intCountShikenInfo], "各種試験情報")[j], "電子データシートファイル名")[0], "");
+                            tSnnnmmmInfo.TSnnnmmmFolder = Path.ChangeExtension(XmlUtil.SelectNodesValue(XmlUtil.SelectNodesXElement(lstShikenInfo[intCountShikenInfo], "各種試験情報")[j], "電子データシートファイル名")[0], null);
                             TSnnnmmmFolder.Add(tSnnnmmmInfo);
                             intNowRowNo = intNowRowNo + 1;
                         } else {
@@ -1807,7 +1807,7 @@ namespace Nouhin.Src.Model.Check
                                 int intDataNameLen = arystrDataFileName[0].Length;
                                 if (intDataNameLen > 0) {
                                     //ﾘｽﾄ
-                                    BaseProperty.xmlFileProperty.ListBoringTestFileName.Add(strFolderName + "\\" + XmlUtil.SelectNodesValue(XmlUtil.SelectNodesXElement(lstShikenInfo[intCountShikenInfo], "各種試験情報")[intShikenInfoListCount], "データシート交換用データファイル名")[0]);
+                                    BaseProperty.xmlFileProperty.ListBoringTestFileName.Add(XmlUtil.SelectNodesValue(XmlUtil.SelectNodesXElement(lstShikenInfo[intCountShikenInfo], "各種試験情報")[intShikenInfoListCount], "データシート交換用データファイル名")[0]);
                                 }
                             }
                         }
@@ -2047,7 +2047,7 @@ namespace Nouhin.Src.Model.Check
 
                 //DTD名に一致 と　対象フォルダ下に同名のファイルが存在するかどうかをﾁｪｯｸする
                 //DTD取出
-                string sXmlDtd = XmlUtil.vntDoc.DocumentType.SystemId;
+                string sXmlDtd = XmlUtil.vntDoc.DocumentType?.SystemId ?? "";
                 //拡張機能ﾌｧｲﾙ記録
                 BaseProperty.xmlFileProperty.ListBoringTestFileName.Add(GetLastFolder(strBoringTestSubDirPath) + "\\" + sXmlDtd);
 
@@ -2060,6 +2060,14 @@ namespace Nouhin.Src.Model.Check
                         bool blnFlg = XmlUtil.IsDtd(strBoringTestSubDirPath + "\\", strXmlFileName, sXmlDtd);
                         if (!blnFlg) {
                             //DTD不一致
+                            string strOutPutPath = ComUtil.SetPathEcd14(2, @"BORING/TEST/" + strXmlFileName, "0");
+                            if (!string.IsNullOrEmpty(XmlUtil.strMsg)) {
+                                //致命的なエラーが発生した
+                                ComUtil.OutPut(intMedNo, @"BORING/TEST/" + strXmlFileName, "XML構文", XmlUtil.strMsg, "　", Constant.MsgErrXmlPS);
+                            } else {
+                                //致命的なエラー以外の場合
+                                ComUtil.ErrOutPut(intMedNo, @"BORING/TEST/" + strXmlFileName, strOutPutPath + XmlUtil.strECD5_8, XmlUtil.arystrParam.ToArray());
+                            }
                             return;
                         }
                     } else {
@@ -2105,7 +2113,10 @@ namespace Nouhin.Src.Model.Check
                         TSnnnmmmInfoProperty tSnnnmmmInfo = new TSnnnmmmInfoProperty();
                         tSnnnmmmInfo.ParentFolder = Path.GetDirectoryName(BaseProperty.xmlFileProperty.ListBoringTestFileName[intListFileName]);
                         tSnnnmmmInfo.TSnnnmmmFolder = Path.GetFileNameWithoutExtension(BaseProperty.xmlFileProperty.ListBoringTestFileName[intListFileName]);
-                        TSnnnmmmFolder.Add(tSnnnmmmInfo);
+                        //既に記録したﾌｫﾙﾀﾞは重ねて記録しない
+                        if (!TSnnnmmmFolder.Exists(t => string.Equals(t.ParentFolder, tSnnnmmmInfo.ParentFolder) && string.Equals(t.TSnnnmmmFolder, tSnnnmmmInfo.TSnnnmmmFolder))) {
+                            TSnnnmmmFolder.Add(tSnnnmmmInfo);
+                        }
                     }
                 }
                 //strBoringTestSubDirPathのﾌｫﾙﾀﾞ取得

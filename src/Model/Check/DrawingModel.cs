@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Xml.Linq;
 using log4net;
 using Nouhin.Src.Common.Definitions;
@@ -279,9 +280,9 @@ namespace Nouhin.Src.Model.Check {
                 for ( int i = 0; i < ZumenJyoushuuListShuu.Count; i++ ) {
                     string[] ZumenFilename = XmlUtil.SelectNodesValue( ZumenJyoushuuListShuu[i], "図面ファイル名" );
                     string[] ItemidoListShuu = XmlUtil.SelectNodesValue( ZumenJyoushuuListShuu[i], "基準点情報/緯度経度" );
-                    emptyElementCheckList = new string[ ItemidoListShuu.Length ];
+                    Array.Resize( ref emptyElementCheckList, ( i == 0 ? 0 : emptyElementCheckList.Length ) + ItemidoListShuu.Length );
                     for ( int j = 0; j < ItemidoListShuu.Length; j++ ) {
-                        emptyElementCheckList[j] = ZumenFilename[0];
+                        emptyElementCheckList[ emptyElementCheckList.Length - ItemidoListShuu.Length + j ] = ZumenFilename[0];
                     }
                 }
                 string[] idoshyu = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/基準点情報/緯度経度/基準点情報緯度" );
@@ -295,9 +296,9 @@ namespace Nouhin.Src.Model.Check {
                 for ( int i = 0; i < ZumenJyoushuuListShuu.Count; i++ ) {
                     string[] ZumenFilename = XmlUtil.SelectNodesValue( ZumenJyoushuuListShuu[i], "図面ファイル名" );
                     string[] ItemidoListShuu = XmlUtil.SelectNodesValue( ZumenJyoushuuListShuu[i], "基準点情報/平面直角座標" );
-                    emptyElementCheckList = new string[ ItemidoListShuu.Length ];
+                    Array.Resize( ref emptyElementCheckList, ( i == 0 ? 0 : emptyElementCheckList.Length ) + ItemidoListShuu.Length );
                     for ( int j = 0; j < ItemidoListShuu.Length; j++ ) {
-                        emptyElementCheckList[j] = ZumenFilename[0];
+                        emptyElementCheckList[ emptyElementCheckList.Length - ItemidoListShuu.Length + j ] = ZumenFilename[0];
                     }
                 }
                 string[] KijyuntenSeihyousistyulistShuu = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/基準点情報/平面直角座標/基準点情報平面直角座標系番号" );
@@ -318,9 +319,9 @@ namespace Nouhin.Src.Model.Check {
                 for ( int i = 0; i < ZumenJyoushuuListShuu.Count; i++ ) {
                     string[] ZumenFilename = XmlUtil.SelectNodesValue( ZumenJyoushuuListShuu[i], "図面ファイル名" );
                     string[] ItemidoListShuu = XmlUtil.SelectNodesValue( ZumenJyoushuuListShuu[i], "その他/新規レイヤ" );
-                    emptyElementCheckList = new string[ ItemidoListShuu.Length ];
+                    Array.Resize( ref emptyElementCheckList, ( i == 0 ? 0 : emptyElementCheckList.Length ) + ItemidoListShuu.Length );
                     for ( int j = 0; j < ItemidoListShuu.Length; j++ ) {
-                        emptyElementCheckList[j] = ZumenFilename[0];
+                        emptyElementCheckList[ emptyElementCheckList.Length - ItemidoListShuu.Length + j ] = ZumenFilename[0];
                     }
                 }
                 string[] sinkilayer = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/その他/新規レイヤ/新規レイヤ-略語" );
@@ -329,9 +330,11 @@ namespace Nouhin.Src.Model.Check {
                 CheckUtil.ElementCheck( emptyElementCheckList, intMedNo, "DRAWING/DRAWING.XML", "新規レイヤ-概要", sinkilayergaiyou, true, "ckReg", 0, 254 );
 
                 // ---図面情報＞その他＞受注者説明文
+                emptyElementCheckList = ZumenJyoushuuListShuu.SelectMany( zumen => XmlUtil.SelectNodesValue( zumen, "その他/受注者説明文" ).Select( text => XmlUtil.SelectNodesValue( zumen, "図面ファイル名" )[0] ) ).ToArray();
                 string[] JyuutyuusetsumeiText = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/その他/受注者説明文" );
                 CheckUtil.ElementCheck( emptyElementCheckList, intMedNo, "DRAWING/DRAWING.XML", "受注者説明文", JyuutyuusetsumeiText, true, "ckReg", 0, 254 );
                 // ---図面情報＞その他＞発注者説明文
+                emptyElementCheckList = ZumenJyoushuuListShuu.SelectMany( zumen => XmlUtil.SelectNodesValue( zumen, "その他/発注者説明文" ).Select( text => XmlUtil.SelectNodesValue( zumen, "図面ファイル名" )[0] ) ).ToArray();
                 string[] setsumeiText = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/その他/発注者説明文" );
                 CheckUtil.ElementCheck( emptyElementCheckList, intMedNo, "DRAWING/DRAWING.XML", "発注者説明文", setsumeiText, true, "ckReg", 0, 254 );
 
@@ -530,6 +533,7 @@ namespace Nouhin.Src.Model.Check {
                         }
                     }
 
+                    knshshrk = "";
                     if ( XmlUtil.SelectNodesValue( zumenlist[i], "追加図面種類/追加図面種類-略語" ).Length != 0 ) {
                         knshshrk = XmlUtil.SelectNodesValue( zumenlist[i], "追加図面種類/追加図面種類-略語" )[0];
                     }
@@ -1082,7 +1086,7 @@ namespace Nouhin.Src.Model.Check {
                                     rtn = true;
                                 }
                                 if ( !StringUtil.IsHalfAlphaLNSing( strTmp ) ) {
-                                    flg = false;
+                                    flg = true;
                                 }
                             } else if ( "x3".Equals( aryFormat[i] ) || "xHan".Equals( aryFormat[i] ) ) {
                                 if ( StringUtil.IsHalfString( strTmp ) ) {
@@ -1201,7 +1205,7 @@ namespace Nouhin.Src.Model.Check {
                             cnt++;
                         }
                     }
-                    if ( cnt > 1 ) {
+                    if ( cnt > 1 && Array.IndexOf( checkbaseList, checkbaseList[i] ) == i ) {
                         //---(3104+DRAWING.XML／[同一図面ﾌｧｲﾙ存在],1, [DRAWING/図面情報/図面ファイル名], [図面名])
                         var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
                         ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3104", new string[] {

@@ -291,7 +291,7 @@ namespace Nouhin.Src.Model.Check
 						blnErrorTypeFlag = false;
 						for (int i = 0; i < aryFiles.Length; i++)
 						{
-							if (!string.IsNullOrEmpty(aryFiles[0].Trim()))
+							if (!string.IsNullOrEmpty(aryFiles[i].Trim()))
 							{
 								bool blnMatch = false;
 
@@ -317,6 +317,11 @@ namespace Nouhin.Src.Model.Check
 
 										break;
 									}
+								}
+								if (!blnMatch)
+								{
+									//ﾌｫﾙﾀﾞに未定義ﾌｧｲﾙがあるときはｴﾗｰとして返すようにする
+									Nouhin.Src.Common.Util.ComUtil.ErrOutPut(intMedNo, strLocationPass, "ZZ0-3058", new string[] { aryFiles[i] });
 								}
 							}
 							else

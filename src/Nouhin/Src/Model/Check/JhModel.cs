@@ -158,7 +158,7 @@ namespace Nouhin.Src.Model.Check
                 }
                 //バージョン情報
                 string[] strlecd = XmlUtil.GetElement(XmlUtil.vntDoc, "バージョン情報");
-                if (string.IsNullOrEmpty(strlecd[0].Trim()) || Convert.ToDouble(strlecd[0]) < Convert.ToDouble(BaseProperty.ckDefProperty.TourokuXmlVer))
+                if (string.IsNullOrEmpty(strlecd[0].Trim()) || !double.TryParse(strlecd[0], out double dblVer) || dblVer < Convert.ToDouble(BaseProperty.ckDefProperty.TourokuXmlVer))
                 {
                     string strDummy = ComUtil.SetPathEcd14(2, strDispPath + "/TOUROKU.XML", "1");
                     ComUtil.ErrOutPut(intMedNo, strDispPath + "/TOUROKU.XML", strDummy + "3116");

@@ -447,7 +447,7 @@ namespace Nouhin.Src.Model.Check
                         {
                             continue;
                         }
-                        strFileW = aryFileName[i].Substring(6, 2);
+                        strFileW = aryFileName[i].PadRight(8).Substring(6, 2);
 
                         // 半角大文字英数字チェック
                         if (!StringUtil.IsHalfAlphaLNum(strFileW))
@@ -456,7 +456,7 @@ namespace Nouhin.Src.Model.Check
                         }
 
                         // 7文字目の区分チェック
-                        checkLetter = aryFileName[i].Substring(6, 1);
+                        checkLetter = strFileW.Substring(0, 1);
                         // 'C' から 'N' の場合
                         if (string.Compare(checkLetter, "C") >= 0 && string.Compare(checkLetter, "N") <= 0)
                         {

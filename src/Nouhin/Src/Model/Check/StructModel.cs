@@ -717,7 +717,7 @@ namespace Nouhin.Src.Model.Check
 						{
 							ComUtil.ErrOutPut(1, "", ComUtil.SetPathEcd14(1, "SURVEY/KITEN", Constant.NOHIN_ZERO) + Constant.ERR_CHECK_STRUCT_DIR_NOT_EXIST, "SURVEY/KITEN");
 						}
-						return;
+						break;
 
 					case Prop.Check.FileFolderStatusProperty.FileFolderExistsStatus.feExists:
 						//SURV_KTN.XMLの記載がない場合、記載なしエラーを投げる
@@ -770,7 +770,7 @@ namespace Nouhin.Src.Model.Check
 						{
 							ComUtil.ErrOutPut(1, "", ComUtil.SetPathEcd14(1, Constant.XML_PATH_SURVEY_SJN, Constant.NOHIN_ZERO) + Constant.ERR_CHECK_STRUCT_DIR_NOT_EXIST, Constant.XML_PATH_SURVEY_SJN);
 						}
-						return;
+						break;
 
 					case Prop.Check.FileFolderStatusProperty.FileFolderExistsStatus.feExists:
 						//SURV_SJN.XMLの記載がない場合、記載なしエラーを投げる
@@ -822,7 +822,7 @@ namespace Nouhin.Src.Model.Check
 						{
 							ComUtil.ErrOutPut(1, "", ComUtil.SetPathEcd14(1, Constant.XML_PATH_SURVEY_CHI, Constant.NOHIN_ZERO) + Constant.ERR_CHECK_STRUCT_DIR_NOT_EXIST, Constant.XML_PATH_SURVEY_CHI);
 						}
-						return;
+						break;
 
 					case Prop.Check.FileFolderStatusProperty.FileFolderExistsStatus.feExists:
 						//SURV_CHI.XMLの記載がない場合、記載なしエラーを投げる
@@ -873,7 +873,7 @@ namespace Nouhin.Src.Model.Check
 						{
 							ComUtil.ErrOutPut(1, "", ComUtil.SetPathEcd14(1, Constant.XML_PATH_SURVEY_RSN, Constant.NOHIN_ZERO) + Constant.ERR_CHECK_STRUCT_DIR_NOT_EXIST, Constant.XML_PATH_SURVEY_RSN);
 						}
-						return;
+						break;
 
 					case Prop.Check.FileFolderStatusProperty.FileFolderExistsStatus.feExists:
 						//SURV_RSN.XMLの記載がない場合、記載なしエラーを投げる
@@ -924,7 +924,7 @@ namespace Nouhin.Src.Model.Check
 						{
 							ComUtil.ErrOutPut(1, "", ComUtil.SetPathEcd14(1, Constant.XML_PATH_SURVEY_KSN, Constant.NOHIN_ZERO) + Constant.ERR_CHECK_STRUCT_DIR_NOT_EXIST, Constant.XML_PATH_SURVEY_KSN);
 						}
-						return;
+						break;
 
 					case Prop.Check.FileFolderStatusProperty.FileFolderExistsStatus.feExists:
 						//SURV_KSN.XMLの記載がない場合、記載なしエラーを投げる
@@ -975,7 +975,7 @@ namespace Nouhin.Src.Model.Check
 						{
 							ComUtil.ErrOutPut(1, "", ComUtil.SetPathEcd14(1, Constant.XML_PATH_SURVEY_YCH, Constant.NOHIN_ZERO) + Constant.ERR_CHECK_STRUCT_DIR_NOT_EXIST, Constant.XML_PATH_SURVEY_YCH);
 						}
-						return;
+						break;
 
 					case Prop.Check.FileFolderStatusProperty.FileFolderExistsStatus.feExists:
 						//SURV_YCH.XMLの記載がない場合、記載なしエラーを投げる

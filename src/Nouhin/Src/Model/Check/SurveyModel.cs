@@ -1446,7 +1446,7 @@ namespace Nouhin.Src.Model.Check
                                 string strExtList = Convert.ToString(dr["Ext"]).Replace(";", @"\r\n");
                                 if (strExtList.IndexOf("*") < 0)
                                 {
-                                    if (strExtList.IndexOf(strFileExt) < 0)
+                                    if (Array.IndexOf(Convert.ToString(dr["Ext"]).Split(';'), strFileExt) < 0)
                                     {
                                         continue;
                                     }

@@ -285,7 +285,7 @@ namespace Nouhin.Src.Model.Check
                     //--------------------
                     // 測量区分フォルダ名
                     //--------------------
-                    itemSurvVnameDirName = XmlUtil.SelectNodesValue(lisSVinfo[i], "測量区分フォルダ名")[0].ToUpper(new CultureInfo("ja-JP"));
+                    itemSurvVnameDirName = (XmlUtil.SelectNodesValue(lisSVinfo[i], "測量区分フォルダ名").FirstOrDefault() ?? "").ToUpper(new CultureInfo("ja-JP"));
 
                     if (itemSurvVnameDirName.Equals(strParentName))
                     {
@@ -303,7 +303,7 @@ namespace Nouhin.Src.Model.Check
                     //--------------------
                     // 測量成果区分フォルダ名
                     //--------------------
-                    itemSurvRnameDirName = XmlUtil.SelectNodesValue(lisSVinfo[i], "測量成果区分フォルダ名")[0].ToUpper(new CultureInfo("ja-JP"));
+                    itemSurvRnameDirName = (XmlUtil.SelectNodesValue(lisSVinfo[i], "測量成果区分フォルダ名").FirstOrDefault() ?? "").ToUpper(new CultureInfo("ja-JP"));
                     if ("WORK".Equals(itemSurvRnameDirName) || "DATA".Equals(itemSurvRnameDirName) || "OTHRS".Equals(itemSurvRnameDirName))
                     {
                         hasSurvRnameDirName = true;
