@@ -98,6 +98,7 @@ namespace Nouhin.Src.Common.Util
                 foreach (string value in arrayValue)
                 {
                     isErrAlphanumeric = true;
+                    bool flagConitinueBefore = flagConitinue;
                     //空ならば空白有無によって処理が別れる。
                     if (string.IsNullOrEmpty(value.Trim()))
                     {
@@ -412,7 +413,7 @@ namespace Nouhin.Src.Common.Util
                                         }
                                         if (!StringUtil.IsHalfAlphaDigits(checkString))
                                         {
-                                            isErrAlphanumeric = true;
+                                            isErrAlphanumeric = false;
                                         }
                                     }
                                     else if ("x7".Equals(s) || "xDigit".Equals(s))
@@ -478,7 +479,7 @@ namespace Nouhin.Src.Common.Util
                         {
                             ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file,
                                 Constant.Ecd3Error, mediaNo, "3016", new string[] { tag });
-                            flagConitinue = true;
+                            flagConitinue = flagConitinueBefore;
                         }
                     }
                 }
@@ -545,7 +546,7 @@ namespace Nouhin.Src.Common.Util
                 checkKindMap.TryGetValue(kind, out errorType);
                 bool flagConitinue = true;
                 bool isErrAlphanumeric = true;
-                int count = 0;
+                int count = -1;
 
                 if (string.IsNullOrEmpty(outFlg) || outFlg.Length != 4)
                 {
@@ -556,6 +557,8 @@ namespace Nouhin.Src.Common.Util
                 foreach (string value in arrayValue)
                 {
                     isErrAlphanumeric = true;
+                    bool flagConitinueBefore = flagConitinue;
+                    count++;
                     //空ならば空白有無によって処理が別れる。
                     if (string.IsNullOrEmpty(value.Trim()))
                     {
@@ -873,7 +876,7 @@ namespace Nouhin.Src.Common.Util
                                         }
                                         if (!StringUtil.IsHalfAlphaDigits(checkString))
                                         {
-                                            isErrAlphanumeric = true;
+                                            isErrAlphanumeric = false;
                                         }
                                     }
                                     else if ("x7".Equals(s) || "xDigit".Equals(s))
@@ -941,9 +944,8 @@ namespace Nouhin.Src.Common.Util
                                 Constant.Ecd3Error, mediaNo, "3031",
                                 new string[] { aryZFile[count], tag });
 
-                            flagConitinue = true;
+                            flagConitinue = flagConitinueBefore;
                         }
-                        count++ ;
                     }
                 }
 
@@ -1308,7 +1310,7 @@ namespace Nouhin.Src.Common.Util
                     }
                     else if ("x5".Equals(s) || "xReg".Equals(s))
                     {
-                        if (StringUtil.IsHalfFullString(checkString))
+                        if (!StringUtil.IsHalfFullString(checkString))
                         {
                             checkFlg = false;
                         }

@@ -31,10 +31,16 @@ namespace Nouhin.Src.Common.Util
             var fields = new List<string>();
             var field = new StringBuilder();
             bool quoted = false;
+            char previous = '\0';
             foreach (char c in line)
             {
                 if (c == '"')
                 {
+                    // 囲み内の連続したダブルコーテーションは1文字として残す
+                    if (!quoted && previous == '"')
+                    {
+                        field.Append(c);
+                    }
                     quoted = !quoted;
                 }
                 else if (c == ',' && !quoted)
@@ -46,6 +52,7 @@ namespace Nouhin.Src.Common.Util
                 {
                     field.Append(c);
                 }
+                previous = c;
             }
             fields.Add(field.ToString());
             return fields;

@@ -83,7 +83,7 @@ namespace Nouhin.Src.Common.Util
                                 file.Read(value, 0, value.Length);
 
                                 using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(value))
-                                    if (value.SequenceEqual(FileFolderStatus.FileByte) != true)
+                                    if (FileFolderStatus.FileByte == null || value.SequenceEqual(FileFolderStatus.FileByte) != true)
                                     {
                                         // 別媒体に同名で内容が異なるファイルが存在する（重複異リソース） 
                                         FileFolderStatus.FStatus = FileFolderStatusProperty.FileFolderExistsStatus.feDuplicateAndDiffer;
@@ -125,8 +125,10 @@ namespace Nouhin.Src.Common.Util
                 //ファイル名指定がないとき0を返す
                 if (string.IsNullOrEmpty(strFileFolderName) != true)
                 {
-                    FFileList.TryGetValue(strFileFolderName.ToUpper(new System.Globalization.CultureInfo("ja-JP", false)), out FileFolderStatus);
-                    mediaNum = FileFolderStatus.FMediaNum;
+                    if (FFileList.TryGetValue(strFileFolderName.ToUpper(new System.Globalization.CultureInfo("ja-JP", false)), out FileFolderStatus))
+                    {
+                        mediaNum = FileFolderStatus.FMediaNum;
+                    }
                 }
 
                 logger.Info("END");
@@ -507,15 +509,15 @@ namespace Nouhin.Src.Common.Util
 
             try
             {
+                // 拡張子が.xslの場合
+                if (".XSL".Equals(Path.GetExtension(strFolderFile).ToUpper(new System.Globalization.CultureInfo("ja-JP", false))))
+                {
+                    return;
+                }
                 if (aryXmlFiles != null)
                 {
                     for (var Index = 0; Index < aryXmlFiles.Length; Index++)
                     {
-                        // 拡張子が.xslの場合
-                        if (".XSL".Equals(Path.GetExtension(strFolderFile).ToUpper(new System.Globalization.CultureInfo("ja-JP", false))))
-                        {
-                            return;
-                        }
                         // XML解析ファイル一覧にファイルがある場合
                         if (string.Compare(aryXmlFiles[Index].ToUpper(new System.Globalization.CultureInfo("ja-JP", false)), strFolderFile.ToUpper(new System.Globalization.CultureInfo("ja-JP", false))) == 0)
                         {

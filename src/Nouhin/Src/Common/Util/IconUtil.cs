@@ -32,6 +32,10 @@ namespace Nouhin.Src.Common.Util
         {
             [DllImport("shell32.dll", CharSet = CharSet.Unicode)]
             public static extern int SHGetStockIconInfo(uint siid, uint uFlags, ref ShstockIconInfo psii);
+
+            /// <summary>取得したアイコンのハンドルを破棄する（user32）</summary>
+            [DllImport("user32.dll")]
+            public static extern bool DestroyIcon(IntPtr hIcon);
         }
     }
 }

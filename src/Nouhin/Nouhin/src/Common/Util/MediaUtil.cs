@@ -82,13 +82,14 @@ namespace Nouhin.Src.Common.Util
                                     message.Message = "未登録のエラーコードです。";
                                 }
                                 int index = 1;
+                                string strMessage = message.Message;
                                 // 置き換え文字列対応
                                 foreach (string str in XmlUtil.arystrParam)
                                 {
-                                    message.Message = message.Message.Replace("$$" + index.ToString(), str);
+                                    strMessage = strMessage.Replace("$$" + index.ToString(), str);
                                     index++;
                                 }
-                                XmlUtil.strMsg = message.Message;
+                                XmlUtil.strMsg = strMessage;
                             }
                             logger.Info("END");
                             return 3;

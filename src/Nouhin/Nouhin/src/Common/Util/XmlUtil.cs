@@ -633,15 +633,15 @@ namespace Nouhin.Src.Common.Util
                 int ret = Constant.SGDataError;
 
                 // 組み合わせチェック
-                if (countEmptyTag1 == 0 && countEmptyTag2 == countTotal2)
+                if (countTotal1 > 0 && countEmptyTag1 == 0 && countEmptyTag2 == countTotal2)
                 {
                     ret = Constant.SGGroup1Selected;
                 }
-                else if (countEmptyTag1 == countTotal1 && countEmptyTag2 == 0)
+                else if (countEmptyTag1 == countTotal1 && countTotal2 > 0 && countEmptyTag2 == 0)
                 {
                     ret = Constant.SGGroup2Selected;
                 }
-                else if (countEmptyTag1 == 0 && countEmptyTag2 == 0)
+                else if (countTotal1 > 0 && countEmptyTag1 == 0 && countEmptyTag2 == 0)
                 {
                     ret = Constant.SGBothSelected;
                 }
