@@ -252,8 +252,6 @@ namespace Nouhin.Src.View
 
             try
             {
-                // コードリストを初期化
-                codeList = new List<string>();
                 xmlFilePath = argXmlFilepath;
 
                 // TableStyleを定義。
@@ -279,6 +277,9 @@ namespace Nouhin.Src.View
                         return;
                     }
 
+                    // コードリストを初期化
+                    codeList = new List<string>();
+
                     // 登録票表示プロパティ分ループ
                     foreach (TourokudefProperty prop in arrayTorokudefProperty)
                     {
@@ -291,14 +292,14 @@ namespace Nouhin.Src.View
                                 if (Constant.TypeNo2.Equals(prop.TypeNo))
                                 {
                                     // コンボボックス項目１桁
-                                    dt.Rows.Add(new object[] { prop.DispCategoryName, dictXMLFile[prop.CategoryName].Substring(0, 1) });
-                                    codeList.Add(dictXMLFile[prop.CategoryName].Substring(0, 1));
+                                    dt.Rows.Add(new object[] { prop.DispCategoryName, dictXMLFile[prop.CategoryName].Substring(0, Math.Min(1, dictXMLFile[prop.CategoryName].Length)) });
+                                    codeList.Add(dictXMLFile[prop.CategoryName].Substring(0, Math.Min(1, dictXMLFile[prop.CategoryName].Length)));
                                 }
                                 else
                                 {
                                     // コンボボックス項目２桁
-                                    dt.Rows.Add(new object[] { prop.DispCategoryName, dictXMLFile[prop.CategoryName].Substring(0, 2) });
-                                    codeList.Add(dictXMLFile[prop.CategoryName].Substring(0, 2));
+                                    dt.Rows.Add(new object[] { prop.DispCategoryName, dictXMLFile[prop.CategoryName].Substring(0, Math.Min(2, dictXMLFile[prop.CategoryName].Length)) });
+                                    codeList.Add(dictXMLFile[prop.CategoryName].Substring(0, Math.Min(2, dictXMLFile[prop.CategoryName].Length)));
                                 }
                             }
                             else
@@ -1484,7 +1485,7 @@ namespace Nouhin.Src.View
                         if (!length && Constant.InputTerms100.Equals(arraylength[0]) && Constant.ColumnNameCategoryKeiyakuNo.Equals(arrayTorokudefProperty[i].CategoryName))
                         {
                             // 契約番号の先頭２桁チェック
-                            if (!Constant.KeiyakuNumFirst2.Contains(value.Substring(0, 2)))
+                            if (value.Length < 2 || !Constant.KeiyakuNumFirst2.Contains(value.Substring(0, 2)))
                             {
                                 dgvTorokuHyo.CurrentCell = dgvTorokuHyo.Rows[i].Cells[1];
                                 MessageBox.Show(MessageUtil.GetMessage(MessageId.Msg0062), Constant.MsgBoxTitleTourokuError, MessageBoxButtons.OK);

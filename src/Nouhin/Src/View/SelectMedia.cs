@@ -50,6 +50,7 @@ namespace Nouhin.Src.View
                 {
                     Icon icon = Icon.FromHandle(iconInfo.hIcon);
                     picMediaKigo.Image = icon.ToBitmap();
+                    IconUtil.NativeMethods.DestroyIcon(iconInfo.hIcon);
                 }
 
                 lblMediaSetsumei.Text = MediaStruct.MediaCount.ToString() + "枚目を設定してください。";
