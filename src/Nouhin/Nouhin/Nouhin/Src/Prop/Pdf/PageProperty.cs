@@ -33,8 +33,8 @@ namespace Nouhin.Src.Prop.Pdf
             {
                 for (int i = 0; i < ImageProperty.Length; i++)
                 {
-                    if (ImageProperty[i] != null) { OutputString.Append("画像プロパティ配列[i]=[" + ImageProperty[i].GetObjectToString() + "], ");}
-                    else { OutputString.Append("画像プロパティ配列[i]=[null], ");}
+                    if (ImageProperty[i] != null) { OutputString.Append("画像プロパティ配列[" + i + "]=[" + ImageProperty[i].GetObjectToString() + "], ");}
+                    else { OutputString.Append("画像プロパティ配列[" + i + "]=[null], ");}
                 }
             }
             OutputString.Append("テキスト内容=[" + TextContent + "], ");

@@ -37,8 +37,8 @@ namespace Nouhin.Src.Prop.Pdf
                 for (int i = 0; i < PageProperty.Length; i++)
                 {
                     if (i != 0) { OutputString.Append(", "); }
-                    if (PageProperty[i] != null) { OutputString.Append("PDFページプロパティ配列[i]=[" + PageProperty[i].GetObjectToString() + "]"); }
-                    else { OutputString.Append("PDFページプロパティ配列[i]=[null]");}
+                    if (PageProperty[i] != null) { OutputString.Append("PDFページプロパティ配列[" + i + "]=[" + PageProperty[i].GetObjectToString() + "]"); }
+                    else { OutputString.Append("PDFページプロパティ配列[" + i + "]=[null]");}
                 }
             }
 
