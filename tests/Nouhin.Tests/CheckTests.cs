@@ -67,6 +67,13 @@ namespace Nouhin.Tests
         }
 
         [Fact]
+        public void REPORT_8文字より短いPDFの名前を指摘する()
+        {
+            File.WriteAllText(Path.Combine(folder, "REPORT", "RPT.PDF"), "%PDF-1.4");
+            Assert.Equal(new[] { "1 異常 ZZ0-3210 REPORT/", "1 異常 RP0-3034 REPORT/" }, Check());
+        }
+
+        [Fact]
         public void REPORT_DTDがなければREPORT_XMLを読まずPDFは記載なしになる()
         {
             File.Delete(Path.Combine(folder, "REPORT", "REP03.DTD"));
@@ -88,10 +95,108 @@ namespace Nouhin.Tests
         }
 
         [Fact]
+        public void DRAWING_図面ごとの指摘はその図面のファイル名で出る()
+        {
+            var path = Path.Combine(folder, "DRAWING", "DRAWING.XML");
+            var doc = XDocument.Load(path);
+            var first = doc.Descendants("図面情報").First();
+            var second = new XElement(first);
+            first.AddAfterSelf(second);
+            second.Element("図面ファイル名").Value = "C0PL002Z.DWG";
+            first.Element("図面番号").Value = "一";
+            second.Element("図面番号").Value = "二";
+            first.Element("基準点情報").Add(new XElement("緯度経度", new XElement("基準点情報緯度", "0354000"), new XElement("基準点情報経度", "1394500")));
+            second.Element("基準点情報").Add(new XElement("緯度経度", new XElement("基準点情報緯度", "北緯"), new XElement("基準点情報経度", "1394500")));
+            doc.Save(path);
+            CheckHelper.WriteDtd(path);
+            File.Copy(Path.Combine(folder, "DRAWING", "C0PL001Z.DWG"), Path.Combine(folder, "DRAWING", "C0PL002Z.DWG"));
+            var result = CheckHelper.RunCheck(folder);
+            Assert.Equal(new[] { "DR1-3018 [C0PL001Z.DWG]の[図面番号]に半角数字以外の文字が使われています。", "DR1-3018 [C0PL002Z.DWG]の[図面番号]に半角数字以外の文字が使われています。", "DR1-3023 [C0PL002Z.DWG]の[基準点情報緯度]の座標の書式が正しくありません。" }, result.Select(e => e.ErrorCode + " " + e.Naiyo));
+        }
+
+        [Fact]
+        public void SURVEY_等級精度に等級がなく地図情報レベルが空なら指摘する()
+        {
+            var path = Path.Combine(folder, "SURVEY", "SURVEY.XML");
+            var doc = XDocument.Load(path);
+            doc.Descendants("等級").First().Remove();
+            doc.Save(path);
+            Assert.Equal(new[] { "1 異常 SV1-3196 SURVEY/SURVEY.XML" }, Check());
+        }
+
+        [Fact]
+        public void SURVEY_測量成果情報にフォルダ名がなくても止まらず指摘する()
+        {
+            var path = Path.Combine(folder, "SURVEY", "KITEN", "SURV_KTN.XML");
+            var doc = XDocument.Load(path);
+            doc.Descendants("測量区分フォルダ名").First().Remove();
+            doc.Save(path);
+            CheckHelper.WriteDtd(path);
+            Assert.Equal(new[] { "1 異常 SM1-3001 SURVEY/KITEN/SURV_KTN.XML", "1 異常 SM1-3174 SURVEY/KITEN/SURV_KTN.XML", "1 異常 SM0-3044 SURVEY/KITEN/WORK/", "1 異常 SV0-3034 SURVEY/KITEN/WORK/KTN_1/" }, Check());
+        }
+
+        [Fact]
+        public void SURVEY_任意のサブフォルダがなくても記載したファイルの有無を見る()
+        {
+            var work = Path.Combine(folder, "SURVEY", "KITEN", "WORK", "KTN_1");
+            File.Move(Path.Combine(work, "KJ1F1001.PDF"), Path.Combine(work, "KJ1F1002.PDF"));
+            Assert.Equal(new[] { "1 異常 SV0-3033 SURVEY/KITEN/WORK/KTN_1/", "1 異常 SV0-3034 SURVEY/KITEN/WORK/KTN_1/" }, Check());
+        }
+
+        [Fact]
+        public void SURVEY_規定の拡張子の一部だけの拡張子を指摘する()
+        {
+            var work = Path.Combine(folder, "SURVEY", "KITEN", "WORK", "KTN_1");
+            File.Move(Path.Combine(work, "KJ1F1001.PDF"), Path.Combine(work, "KJ1D3001.PD"));
+            SetElement(@"SURVEY\KITEN\SURV_KTN.XML", "測量成果名称", "観測記簿");
+            SetElement(@"SURVEY\KITEN\SURV_KTN.XML", "測量成果ファイル名", "KJ1D3001.PD");
+            Assert.Equal(new[] { "1 警告 SM0-3185 SURVEY/KITEN/SURV_KTN.XML" }, Check());
+        }
+
+        [Fact]
         public void SURVEY_規定外の名前のサブフォルダがある()
         {
             Directory.CreateDirectory(Path.Combine(folder, "SURVEY", "KITEN", "WORK", "TEMP"));
             Assert.Equal(new[] { "1 異常 SM0-3043 SURVEY/KITEN/WORK/" }, Check());
+        }
+
+        [Fact]
+        public void BORING_DATAの測地系の誤りはそのデータファイルの指摘になる()
+        {
+            SetElement(@"BORING\DATA\BED0001.XML", "測地系", "5");
+            Assert.Equal(new[] { "1 異常 BK1-3064 BORING/DATA/BED0001.XML" }, Check());
+        }
+
+        /// <summary>BORING/TESTに土質試験（SITフォルダ1つにつきデータシート1つ）を置く</summary>
+        private void BoringTest(params string[] sitFolders)
+        {
+            var test = Path.Combine(folder, "BORING", "TEST");
+            var shiken = sitFolders.Select((sit, i) => new XElement("試験情報", new XElement("フォルダ名", sit),
+                new XElement("各種試験情報", new XElement("電子データシートファイル名", "TS00" + (i + 1) + "001.PDF"), new XElement("データシート交換用データファイル名", "TS00" + (i + 1) + "001.XML"))));
+            Directory.CreateDirectory(test);
+            new XDocument(new XDocumentType("grndtstdata", null, "GTST0120.DTD", null), new XElement("grndtstdata", new XElement("適用要領基準", "NEXCO土質地質調査編201507"), shiken)).Save(Path.Combine(test, "GRNDTST.XML"));
+            CheckHelper.WriteDtd(Path.Combine(test, "GRNDTST.XML"));
+            for (int i = 0; i < sitFolders.Length; i++)
+            {
+                var ts = Path.Combine(test, sitFolders[i], "TS00" + (i + 1) + "001");
+                Directory.CreateDirectory(ts);
+                File.WriteAllText(ts + ".PDF", "%PDF-1.4");
+                File.WriteAllText(Path.Combine(ts, "MEMO.TXT"), "memo");
+            }
+        }
+
+        [Fact]
+        public void BORING_TESTのデータシートはDOCTYPEがなくても止まらずDTDに合わなければ指摘しTSフォルダは1度だけ見る()
+        {
+            BoringTest("SIT0001", "SIT0002");
+            var test = Path.Combine(folder, "BORING", "TEST");
+            File.WriteAllText(Path.Combine(test, "SIT0001", "TS001001.XML"), "<data/>");
+            File.WriteAllText(Path.Combine(test, "SIT0002", "TS002001.XML"), "<!DOCTYPE data SYSTEM \"TS.DTD\"><data><x/></data>");
+            File.WriteAllText(Path.Combine(test, "SIT0002", "TS.DTD"), "<!ELEMENT data EMPTY>");
+            var result = Check();
+            output.WriteLine(string.Join("\n", result));
+            Assert.Contains(result, e => e.EndsWith("BORING/TEST/TS002001.XML"));
+            Assert.Single(result, e => e.Contains("SIT0002") && e.Contains("TS002001"));
         }
 
         [Fact]
@@ -188,6 +293,20 @@ namespace Nouhin.Tests
             Assert.Equal(new[] { "1 異常 ZZ0-3220 KOUJI1/", "1 異常 ZZ0-3055 KOUJI2/" }, Check(typeB));
         }
     
+        [Fact]
+        public void タイプB_登録票のバージョン情報が数値でなければ指摘する()
+        {
+            CheckHelper.KeyState(Constant.TypeB);
+            var typeB = Path.Combine(Path.GetTempPath(), "typeb" + Guid.NewGuid().ToString("N"));
+            var kouji = Path.Combine(typeB, "KOUJI1");
+            Directory.CreateDirectory(kouji);
+            var touroku = XDocument.Load(Environment.GetEnvironmentVariable("TEMP") + @"\NouhinKey\TOUROKU.XML");
+            touroku.Descendants("バージョン情報").First().Value = "一";
+            touroku.Save(Path.Combine(kouji, "TOUROKU.XML"));
+            File.WriteAllText(Path.Combine(kouji, "GENKYO01.PDF"), "%PDF-1.4");
+            Assert.Equal(new[] { "1 異常 TR1-3116 KOUJI1/TOUROKU.XML" }, Check(typeB));
+        }
+
         [Fact]
         public void カタログ_指摘の文にパラメータが入り警告は警告として出る()
         {

@@ -115,6 +115,11 @@ namespace Nouhin.Tests
             {
                 messages = FormHelper.RunModal(() => FormHelper.Click(touroku, "BtnXMLLoad_Click"), dialog => FormHelper.SaveAs(dialog, saved));
                 path = FormHelper.Get<TextBox>(touroku, "txtXMLPath").Text;
+                // 表示中の登録票のコンボで選び直せる
+                var combo = new DataGridViewComboBoxEditingControl();
+                combo.Items.Add(((DataGridViewComboBoxCell)Row(grid, "選別指針区分-1", 1).Cells[1]).Items[1]);
+                combo.SelectedIndex = 0;
+                typeof(Touroku).GetMethod("DataGridViewComboBox_SelectedIndexChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(touroku, new object[] { combo, EventArgs.Empty });
             });
             Assert.Equal(MessageUtil.GetMessage(MessageId.Msg0055, saved), messages.First());
             Assert.NotEqual(saved, path);

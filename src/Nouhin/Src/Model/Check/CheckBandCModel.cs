@@ -309,7 +309,7 @@ namespace Nouhin.Src.Model.Check
 										{
 											blnErrorTypeFlag = true;
 											JhModel objJhModel = new JhModel();
-											objJhModel.TourokuCheck(strFolderPath + "\\" + aryFiles[i], intMedNo, strLocationPass + aryFiles[i]);
+											objJhModel.TourokuCheck(strFolderPath + "\\" + aryFiles[i], intMedNo, strLocationPass.TrimEnd('\\', '/'));
 										}
 
 										// 一致フラグを立てておく
