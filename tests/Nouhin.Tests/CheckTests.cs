@@ -115,6 +115,21 @@ namespace Nouhin.Tests
         }
 
         [Fact]
+        public void DRAWING_誤った図面ファイル名の後に警告だけの名前があっても整合性チェックに進まない()
+        {
+            var path = Path.Combine(folder, "DRAWING", "DRAWING.XML");
+            var doc = XDocument.Load(path);
+            var first = doc.Descendants("図面情報").First();
+            var second = new XElement(first);
+            first.AddAfterSelf(second);
+            first.Element("図面ファイル名").Value = "C0.DWG";
+            second.Element("図面ファイル名").Value = "c0pl002z.dwg";
+            doc.Save(path);
+            CheckHelper.WriteDtd(path);
+            Assert.Equal(new[] { "1 異常 DR1-3012 DRAWING/DRAWING.XML", "1 異常 DR1-3016 DRAWING/DRAWING.XML", "1 異常 DR0-3033 DRAWING/", "1 異常 DR0-3033 DRAWING/", "1 異常 DR0-3034 DRAWING/" }, Check());
+        }
+
+        [Fact]
         public void SURVEY_等級精度に等級がなく地図情報レベルが空なら指摘する()
         {
             var path = Path.Combine(folder, "SURVEY", "SURVEY.XML");
