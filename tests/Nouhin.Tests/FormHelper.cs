@@ -93,9 +93,9 @@ namespace Nouhin.Tests
         }
 
         /// <summary>
-        /// actionを実行し、その間に開いたモーダル画面をhandlerに渡して閉じる。メッセージボックスの文を返す。
+        /// actionを実行し、その間に開いたモーダル画面をhandlerに渡して閉じる（openedには開いた順に渡す）。メッセージボックスの文を返す。
         /// </summary>
-        public static List<string> RunModal(Action action, Action<Form> handler = null)
+        public static List<string> RunModal(Action action, Action<Form> handler = null, Action<Form> opened = null)
         {
             var texts = new List<string>();
             var handled = new HashSet<Form>();
@@ -105,6 +105,7 @@ namespace Nouhin.Tests
                 foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !handled.Contains(f)).ToList())
                 {
                     handled.Add(form);
+                    opened?.Invoke(form);
                     var text = form.GetType().GetField("msgbox_text", Flags);
                     if (text != null)
                     {
@@ -114,14 +115,23 @@ namespace Nouhin.Tests
                     else
                     {
                         // 画面の操作はタイマーの処理の外で行う（操作中に開く画面も捕まえるため）
-                        form.BeginInvoke((Action)(() =>
+                        Action handle = null;
+                        handle = () =>
                         {
+                            // 後から開いた画面（06A画面の完了処理の保存画面など）がある間は、それが閉じてから操作する
+                            var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                            if (top != null && top != form)
+                            {
+                                form.BeginInvoke(handle);
+                                return;
+                            }
                             handler?.Invoke(form);
                             if (form.Visible)
                             {
                                 form.Close();
                             }
-                        }));
+                        };
+                        form.BeginInvoke(handle);
                     }
                 }
             };

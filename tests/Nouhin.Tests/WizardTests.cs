@@ -104,7 +104,6 @@ namespace Nouhin.Tests
                     main.Show();
                     FormHelper.RunModal(() => FormHelper.Click(main, "BtnSeikahinCheck_Click"), form =>
                     {
-                        seen.Add(form.GetType().Name);
                         switch (form.GetType().Name)
                         {
                             case "Wizard01A":
@@ -140,7 +139,7 @@ namespace Nouhin.Tests
                                 FormHelper.SaveAs(form, csv);
                                 break;
                         }
-                    });
+                    }, form => seen.Add(form.GetType().Name));
                 }
             });
             errorCount = count;
