@@ -94,21 +94,30 @@ namespace Nouhin.Tests
             Assert.Equal(new[] { "1 異常 BR0-3034 BORING/LOG" }, Check());
         }
 
-        [Fact]
-        public void DRAWING_図面ごとの指摘はその図面のファイル名で出る()
+        /// <summary>DRAWING.XMLの図面情報を2つにし（2つ目は1つ目の写し）、editで書き換える</summary>
+        private void TwoDrawings(Action<XElement, XElement> edit)
         {
             var path = Path.Combine(folder, "DRAWING", "DRAWING.XML");
             var doc = XDocument.Load(path);
             var first = doc.Descendants("図面情報").First();
             var second = new XElement(first);
             first.AddAfterSelf(second);
-            second.Element("図面ファイル名").Value = "C0PL002Z.DWG";
-            first.Element("図面番号").Value = "一";
-            second.Element("図面番号").Value = "二";
-            first.Element("基準点情報").Add(new XElement("緯度経度", new XElement("基準点情報緯度", "0354000"), new XElement("基準点情報経度", "1394500")));
-            second.Element("基準点情報").Add(new XElement("緯度経度", new XElement("基準点情報緯度", "北緯"), new XElement("基準点情報経度", "1394500")));
+            edit(first, second);
             doc.Save(path);
             CheckHelper.WriteDtd(path);
+        }
+
+        [Fact]
+        public void DRAWING_図面ごとの指摘はその図面のファイル名で出る()
+        {
+            TwoDrawings((first, second) =>
+            {
+                second.Element("図面ファイル名").Value = "C0PL002Z.DWG";
+                first.Element("図面番号").Value = "一";
+                second.Element("図面番号").Value = "二";
+                first.Element("基準点情報").Add(new XElement("緯度経度", new XElement("基準点情報緯度", "0354000"), new XElement("基準点情報経度", "1394500")));
+                second.Element("基準点情報").Add(new XElement("緯度経度", new XElement("基準点情報緯度", "北緯"), new XElement("基準点情報経度", "1394500")));
+            });
             File.Copy(Path.Combine(folder, "DRAWING", "C0PL001Z.DWG"), Path.Combine(folder, "DRAWING", "C0PL002Z.DWG"));
             var result = CheckHelper.RunCheck(folder);
             Assert.Equal(new[] { "DR1-3018 [C0PL001Z.DWG]の[図面番号]に半角数字以外の文字が使われています。", "DR1-3018 [C0PL002Z.DWG]の[図面番号]に半角数字以外の文字が使われています。", "DR1-3023 [C0PL002Z.DWG]の[基準点情報緯度]の座標の書式が正しくありません。" }, result.Select(e => e.ErrorCode + " " + e.Naiyo));
@@ -117,15 +126,11 @@ namespace Nouhin.Tests
         [Fact]
         public void DRAWING_誤った図面ファイル名の後に警告だけの名前があっても整合性チェックに進まない()
         {
-            var path = Path.Combine(folder, "DRAWING", "DRAWING.XML");
-            var doc = XDocument.Load(path);
-            var first = doc.Descendants("図面情報").First();
-            var second = new XElement(first);
-            first.AddAfterSelf(second);
-            first.Element("図面ファイル名").Value = "C0.DWG";
-            second.Element("図面ファイル名").Value = "c0pl002z.dwg";
-            doc.Save(path);
-            CheckHelper.WriteDtd(path);
+            TwoDrawings((first, second) =>
+            {
+                first.Element("図面ファイル名").Value = "C0.DWG";
+                second.Element("図面ファイル名").Value = "c0pl002z.dwg";
+            });
             Assert.Equal(new[] { "1 異常 DR1-3012 DRAWING/DRAWING.XML", "1 異常 DR1-3016 DRAWING/DRAWING.XML", "1 異常 DR0-3033 DRAWING/", "1 異常 DR0-3033 DRAWING/", "1 異常 DR0-3034 DRAWING/" }, Check());
         }
 
