@@ -214,7 +214,6 @@ namespace Nouhin.Tests
             File.WriteAllText(Path.Combine(test, "SIT0002", "TS002001.XML"), "<!DOCTYPE data SYSTEM \"TS.DTD\"><data><x/></data>");
             File.WriteAllText(Path.Combine(test, "SIT0002", "TS.DTD"), "<!ELEMENT data EMPTY>");
             var result = Check();
-            output.WriteLine(string.Join("\n", result));
             Assert.Contains(result, e => e.EndsWith("BORING/TEST/TS002001.XML"));
             Assert.Single(result, e => e.Contains("SIT0002") && e.Contains("TS002001"));
         }
