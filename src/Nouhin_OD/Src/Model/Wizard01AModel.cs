@@ -84,14 +84,14 @@ namespace Nouhin.Src.Model
                 property.UkeoigyousyaMei = xmlele.Element("基本情報").Element("資料作成組織").Element("請負業者等名").Value;
                 property.ToriatsukaKubun = xmlele.Element("基本情報").Element("取扱区分").Value;
                 property.Riyuu = xmlele.Element("基本情報").Element("社外秘理由").Value;
-                property.TaisyouDauroNum = xmlele.Element("道路詳細区分").Element("対象道路数").Value;
+                property.TaisyouDouroNum = xmlele.Element("道路詳細区分").Element("対象道路数").Value;
                 property.BunyaKubun = xmlele.Element("業務区分").Element("業務分野").Element("分野区分").Value;
                 property.ShishinKubun1 = xmlele.Element("業務区分").Element("業務分野").Element("選別指針区分-1").Value;
                 property.ShishinKubun2 = xmlele.Element("業務区分").Element("業務分野").Element("選別指針区分-2").Value;
                 property.SagyouBunrui1 = xmlele.Element("業務区分").Element("業務分野").Element("作業分類-1").Value;
                 property.SagyouBunrui2 = xmlele.Element("業務区分").Element("業務分野").Element("作業分類-2").Value;
                 property.TaisyouBunruiNum = xmlele.Element("業務区分").Element("業務分野").Element("対象分類の数").Value;
-                property.FreeTimeNum = xmlele.Element("業務区分").Element("フリーターム").Element("フリータームの数").Value;
+                property.FreeTermNum = xmlele.Element("業務区分").Element("フリーターム").Element("フリータームの数").Value;
                 property.Bikou = xmlele.Element("備考").Value;
                 property.KeiyakuNum2 = xmlele.Element("管理者メニュー").Element("契約番号の補助番号").Value;
                 property.KanriTantousya = xmlele.Element("管理者メニュー").Element("資料管理担当者").Value;

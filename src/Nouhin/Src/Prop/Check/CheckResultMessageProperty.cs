@@ -1,5 +1,3 @@
-using static Nouhin.Src.Common.Definitions.Constant;
-
 namespace Nouhin.Src.Prop.Check
 {
     /// <summary>
@@ -31,7 +29,7 @@ namespace Nouhin.Src.Prop.Check
             get; set;
         } = "";
 
-        /// <summary>合致件数</summary>
+        /// <summary>ガイダンス</summary>
         public string Gaidansu
         {
             get; set;
