@@ -1085,7 +1085,7 @@ namespace Nouhin.Src.Model.Check {
                                 if ( StringUtil.IsHalfString( strTmp ) ) {
                                     rtn = true;
                                 }
-                                if ( !StringUtil.IsHalfAlphaLNSing( strTmp ) ) {
+                                if ( !StringUtil.IsHalfAlphaLNSign( strTmp ) ) {
                                     flg = true;
                                 }
                             } else if ( "x3".Equals( aryFormat[i] ) || "xHan".Equals( aryFormat[i] ) ) {

@@ -82,7 +82,7 @@ namespace Nouhin.Src.Common.Util
 
                 string addMsg = "";
                 bool isErrAlphanumeric = true;
-                bool flagConitinue = true;
+                bool flagContinue = true;
 
                 if (string.IsNullOrEmpty(outFlg) || outFlg.Length != 4)
                 {
@@ -98,7 +98,7 @@ namespace Nouhin.Src.Common.Util
                 foreach (string value in arrayValue)
                 {
                     isErrAlphanumeric = true;
-                    bool flagConitinueBefore = flagConitinue;
+                    bool flagContinueBefore = flagContinue;
                     //空ならば空白有無によって処理が別れる。
                     if (string.IsNullOrEmpty(value.Trim()))
                     {
@@ -108,7 +108,7 @@ namespace Nouhin.Src.Common.Util
                             ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file,
                                 Constant.Ecd3Error, mediaNo, "3001", new string[] { tag });
                             //終了フラグをfalseに
-                            flagConitinue = false;
+                            flagContinue = false;
                         }
                     }
                     else
@@ -121,7 +121,7 @@ namespace Nouhin.Src.Common.Util
                                 ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file,
                                     Constant.Ecd3Error, mediaNo, "3002", new string[] { tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -140,14 +140,14 @@ namespace Nouhin.Src.Common.Util
                                 ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file, Constant.Ecd3Error, mediaNo,
                                     addMsg, new string[] { tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
-                            else if (!StringUtil.IsHalfAlphaLNSing(value))
+                            else if (!StringUtil.IsHalfAlphaLNSign(value))
                             {
                                 isErrAlphanumeric = false;
-                                flagConitinue = false;
+                                flagContinue = false;
                             }
                         }
                         else if (errorType == 3)
@@ -164,7 +164,7 @@ namespace Nouhin.Src.Common.Util
                                 ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file, Constant.Ecd3Error, mediaNo,
                                     addMsg, new string[] { tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -176,7 +176,7 @@ namespace Nouhin.Src.Common.Util
                             {
                                 ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file,
                                     Constant.Ecd3Error, mediaNo, "3005", new string[] { tag });
-                                flagConitinue = false;
+                                flagContinue = false;
                                 continue;
                             }
                         }
@@ -190,7 +190,7 @@ namespace Nouhin.Src.Common.Util
                                 {
                                     ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file, Constant.Ecd3Error, mediaNo, "3006", new string[] { tag, exc });
                                     //終了フラグをfalseに
-                                    flagConitinue = false;
+                                    flagContinue = false;
                                 }
                             }
                         }
@@ -206,7 +206,7 @@ namespace Nouhin.Src.Common.Util
                                         Constant.Ecd3Error, mediaNo, "3007",
                                         new string[] { tag, value, format });
                                     //終了フラグをfalseに
-                                    flagConitinue = false;
+                                    flagContinue = false;
 
                                     continue;
                                 }
@@ -219,7 +219,7 @@ namespace Nouhin.Src.Common.Util
                                 ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file,
                                     Constant.Ecd3Error, mediaNo, "3008", new string[] { tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -232,7 +232,7 @@ namespace Nouhin.Src.Common.Util
                                 ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file,
                                     Constant.Ecd3Error, mediaNo, "3002", new string[] { tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -241,7 +241,7 @@ namespace Nouhin.Src.Common.Util
                                 ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file,
                                     Constant.Ecd3Error, mediaNo, "3009", new string[] { tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -254,7 +254,7 @@ namespace Nouhin.Src.Common.Util
                                 ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file,
                                     Constant.Ecd3Error, mediaNo, "3010", new string[] { tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -268,7 +268,7 @@ namespace Nouhin.Src.Common.Util
                                 ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file,
                                     Constant.Ecd3Error, mediaNo, "3011", new string[] { tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -297,7 +297,7 @@ namespace Nouhin.Src.Common.Util
                                         Constant.Ecd3Error, mediaNo, "3012",
                                         new string[] { tag, maxLenstr });
                                     //終了フラグをfalseに
-                                    flagConitinue = false;
+                                    flagContinue = false;
 
                                     continue;
                                 }
@@ -318,7 +318,7 @@ namespace Nouhin.Src.Common.Util
                                     Constant.Ecd3Error, mediaNo, "3013",
                                     new string[] { tag, maxLenstr });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -344,7 +344,7 @@ namespace Nouhin.Src.Common.Util
                                         new string[] { tag, value });
                                 }
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
                             }
                             else
                             {
@@ -379,7 +379,7 @@ namespace Nouhin.Src.Common.Util
                                         {
                                             formatResult = true;
                                         }
-                                        if (!StringUtil.IsHalfAlphaLNSing(checkString))
+                                        if (!StringUtil.IsHalfAlphaLNSign(checkString))
                                         {
                                             isErrAlphanumeric = false;
                                         }
@@ -464,7 +464,7 @@ namespace Nouhin.Src.Common.Util
                                                 new string[] { tag, value });
                                         }
                                         //終了フラグをfalseに
-                                        flagConitinue = false;
+                                        flagContinue = false;
                                         //InnerLoop先頭式に
                                         isErrAlphanumeric = true;
 
@@ -479,7 +479,7 @@ namespace Nouhin.Src.Common.Util
                         {
                             ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file,
                                 Constant.Ecd3Error, mediaNo, "3016", new string[] { tag });
-                            flagConitinue = flagConitinueBefore;
+                            flagContinue = flagContinueBefore;
                         }
                     }
                 }
@@ -487,7 +487,7 @@ namespace Nouhin.Src.Common.Util
                 //「ファイル名：」メソッドの入口と出口で「START」「END」の情報出力
                 logger.Info("END");
 
-                return flagConitinue;
+                return flagContinue;
             }
             catch (Exception e)
             {
@@ -544,7 +544,7 @@ namespace Nouhin.Src.Common.Util
                 int errorType;
                 //エラーチェック種別を数値に変換
                 checkKindMap.TryGetValue(kind, out errorType);
-                bool flagConitinue = true;
+                bool flagContinue = true;
                 bool isErrAlphanumeric = true;
                 int count = -1;
 
@@ -557,7 +557,7 @@ namespace Nouhin.Src.Common.Util
                 foreach (string value in arrayValue)
                 {
                     isErrAlphanumeric = true;
-                    bool flagConitinueBefore = flagConitinue;
+                    bool flagContinueBefore = flagContinue;
                     count++;
                     //空ならば空白有無によって処理が別れる。
                     if (string.IsNullOrEmpty(value.Trim()))
@@ -570,7 +570,7 @@ namespace Nouhin.Src.Common.Util
                                 new string[] { aryZFile[count], tag });
 
                             //終了フラグをfalseに
-                            flagConitinue = false;
+                            flagContinue = false;
                         }
                     }
                     else
@@ -584,7 +584,7 @@ namespace Nouhin.Src.Common.Util
                                     Constant.Ecd3Error, mediaNo, "3018",
                                     new string[] { aryZFile[count], tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -598,14 +598,14 @@ namespace Nouhin.Src.Common.Util
                                     Constant.Ecd3Error, mediaNo, "3019",
                                     new string[] { aryZFile[count], tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
-                            else if (!StringUtil.IsHalfAlphaLNSing(value))
+                            else if (!StringUtil.IsHalfAlphaLNSign(value))
                             {
                                 isErrAlphanumeric = false;
-                                flagConitinue = false;
+                                flagContinue = false;
                             }
 
                         }
@@ -618,7 +618,7 @@ namespace Nouhin.Src.Common.Util
                                     Constant.Ecd3Error, mediaNo, "3019",
                                     new string[] { aryZFile[count], tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -632,7 +632,7 @@ namespace Nouhin.Src.Common.Util
                                 ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file,
                                     Constant.Ecd3Error, mediaNo, "3020",
                                     new string[] { aryZFile[count], tag });
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -649,7 +649,7 @@ namespace Nouhin.Src.Common.Util
                                     ComUtil.OutPutErrXmlProperty(Constant.SearchKindFile, file,
                                     Constant.Ecd3Error, mediaNo, "3021", new string[] { aryZFile[count], tag, exc });
                                     //終了フラグをfalseに
-                                    flagConitinue = false;
+                                    flagContinue = false;
                                 }
                             }
                         }
@@ -665,7 +665,7 @@ namespace Nouhin.Src.Common.Util
                                         Constant.Ecd3Error, mediaNo, "3022",
                                         new string[] { aryZFile[count], tag, value, format });
                                     //終了フラグをfalseに
-                                    flagConitinue = false;
+                                    flagContinue = false;
 
                                     continue;
                                 }
@@ -679,7 +679,7 @@ namespace Nouhin.Src.Common.Util
                                     Constant.Ecd3Error, mediaNo, "3023",
                                     new string[] { aryZFile[count], tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -694,7 +694,7 @@ namespace Nouhin.Src.Common.Util
                                      new string[] { aryZFile[count], tag });
 
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -704,7 +704,7 @@ namespace Nouhin.Src.Common.Util
                                     Constant.Ecd3Error, mediaNo, "3024",
                                     new string[] { aryZFile[count], tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -718,7 +718,7 @@ namespace Nouhin.Src.Common.Util
                                     Constant.Ecd3Error, mediaNo, "3025",
                                     new string[] { aryZFile[count], tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -732,7 +732,7 @@ namespace Nouhin.Src.Common.Util
                                     Constant.Ecd3Error, mediaNo, "3026",
                                     new string[] { aryZFile[count], tag });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -760,7 +760,7 @@ namespace Nouhin.Src.Common.Util
                                         Constant.Ecd3Error, mediaNo, "3027",
                                         new string[] { aryZFile[count], tag, maxLenstr });
                                     //終了フラグをfalseに
-                                    flagConitinue = false;
+                                    flagContinue = false;
 
                                     continue;
                                 }
@@ -781,7 +781,7 @@ namespace Nouhin.Src.Common.Util
                                     Constant.Ecd3Error, mediaNo, "3028",
                                     new string[] { aryZFile[count], tag, maxLenstr });
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
 
                                 continue;
                             }
@@ -807,7 +807,7 @@ namespace Nouhin.Src.Common.Util
                                         new string[] { aryZFile[count], tag, value });
                                 }
                                 //終了フラグをfalseに
-                                flagConitinue = false;
+                                flagContinue = false;
                             }
                             else
                             {
@@ -842,7 +842,7 @@ namespace Nouhin.Src.Common.Util
                                         {
                                             formatResult = true;
                                         }
-                                        if (!StringUtil.IsHalfAlphaLNSing(checkString))
+                                        if (!StringUtil.IsHalfAlphaLNSign(checkString))
                                         {
                                             isErrAlphanumeric = false;
                                         }
@@ -927,7 +927,7 @@ namespace Nouhin.Src.Common.Util
                                                 new string[] { aryZFile[count], tag, value });
                                         }
                                         //終了フラグをfalseに
-                                        flagConitinue = false;
+                                        flagContinue = false;
                                         //InnerLoop先頭式に
                                         isErrAlphanumeric = true;
 
@@ -944,7 +944,7 @@ namespace Nouhin.Src.Common.Util
                                 Constant.Ecd3Error, mediaNo, "3031",
                                 new string[] { aryZFile[count], tag });
 
-                            flagConitinue = flagConitinueBefore;
+                            flagContinue = flagContinueBefore;
                         }
                     }
                 }
@@ -952,7 +952,7 @@ namespace Nouhin.Src.Common.Util
                 //「ファイル名：」メソッドの入口と出口で「START」「END」の情報出力
                 logger.Info("END");
 
-                return flagConitinue;
+                return flagContinue;
             }
             catch (Exception e)
             {
@@ -1289,7 +1289,7 @@ namespace Nouhin.Src.Common.Util
                         {
                             checkFlg = false;
                         }
-                        if (!StringUtil.IsHalfAlphaLNSing(checkString))
+                        if (!StringUtil.IsHalfAlphaLNSign(checkString))
                         {
                             checkFlg = false;
                         }

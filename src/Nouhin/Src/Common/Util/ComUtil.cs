@@ -245,14 +245,14 @@ namespace Nouhin.Src.Common.Util
                 }
 
                 int count = 1;
-                string messeage = property.Message;
+                string message = property.Message;
                 foreach (string s in arrayParam)
                 {
-                    messeage = messeage.Replace("$$" + count.ToString(), s);
+                    message = message.Replace("$$" + count.ToString(), s);
                     count++;
                 }
 
-                OutPut(medNo, path, property.Shurui, messeage, property.Id, property.Gaidansu, int.Parse(property.Level));
+                OutPut(medNo, path, property.Shurui, message, property.Id, property.Gaidansu, int.Parse(property.Level));
             }
             catch (Exception ex)
             {
@@ -273,7 +273,7 @@ namespace Nouhin.Src.Common.Util
         }
 
         /// <summary>
-        /// ErrエラーOUTPUT(O")
+        /// ErrエラーOUTPUT（判定レベル指定）
         /// </summary>
         public static void ErrOutPut(int medNo, string path, string ecd, string[] arrayParam, int hanteiLV)
         {
@@ -301,14 +301,14 @@ namespace Nouhin.Src.Common.Util
                 }
 
                 int count = 1;
-                string messeage = property.Message;
+                string message = property.Message;
                 foreach (string s in arrayParam)
                 {
-                    messeage = messeage.Replace("$$" + count.ToString(), s);
+                    message = message.Replace("$$" + count.ToString(), s);
                     count++;
                 }
 
-                OutPut(medNo, path, property.Shurui, messeage, property.Id, property.Gaidansu, hanteiLV);
+                OutPut(medNo, path, property.Shurui, message, property.Id, property.Gaidansu, hanteiLV);
             }
             catch (Exception ex)
             {
@@ -632,7 +632,7 @@ namespace Nouhin.Src.Common.Util
         }
 
         /// <summary>
-        /// 成果品チェックエラー出力(o")
+        /// 成果品チェックエラー出力（判定レベル指定）
         /// </summary>
         public static void OutPutErrXmlProperty(int argSearchKind, string argFile, string argEcd3,
              int argMediaNo, string argEcdCode, string[] argArrayParam, int hanteiLV)
@@ -1013,6 +1013,6 @@ namespace Nouhin.Src.Common.Util
             }
         }
         /// <summary>ロガー　デバックログ</summary>
-        internal static ILog logger = LogManager.GetLogger(Src.Common.Definitions.Constant.DebugLog);
+        internal static ILog logger = LogManager.GetLogger(Constant.DebugLog);
     }
 }

@@ -304,10 +304,10 @@ namespace Nouhin.Src.Common.Util
             {
                 logger.Error("必須ファイル有無確認処理でエラーが発生しました。", ex);
                 // 必須ファイル名取得
-                StringBuilder dptionFiles = new StringBuilder();
+                StringBuilder needFiles = new StringBuilder();
                 if (aryXmlFiles == null || !aryXmlFiles.Any())
                 {
-                    dptionFiles.Append("必須ファイル名=[null] ");
+                    needFiles.Append("必須ファイル名=[null] ");
                 }
                 else
                 {
@@ -315,15 +315,15 @@ namespace Nouhin.Src.Common.Util
                     {
                         if (file != null)
                         {
-                            dptionFiles.Append("必須ファイル名[i]=[" + file + "], ");
+                            needFiles.Append("必須ファイル名[i]=[" + file + "], ");
                         }
                         else
                         {
-                            dptionFiles.Append("必須ファイル名[i]=[null], ");
+                            needFiles.Append("必須ファイル名[i]=[null], ");
                         }
                     }
                 }
-                logger.Error(dptionFiles.ToString());
+                logger.Error(needFiles.ToString());
 
                 // 格納フォルダ内のファイル名取得
                 StringBuilder folderFiles = new StringBuilder();
@@ -440,10 +440,10 @@ namespace Nouhin.Src.Common.Util
             {
                 logger.Error("必須ファイル有無確認処理でエラーが発生しました。", ex);
                 // 必須ファイル名取得
-                StringBuilder dptionFiles = new StringBuilder();
+                StringBuilder needFiles = new StringBuilder();
                 if (aryXmlFiles == null || !aryXmlFiles.Any())
                 {
-                    dptionFiles.Append("必須ファイル名=[null] ");
+                    needFiles.Append("必須ファイル名=[null] ");
                 }
                 else
                 {
@@ -451,15 +451,15 @@ namespace Nouhin.Src.Common.Util
                     {
                         if (file != null)
                         {
-                            dptionFiles.Append("必須ファイル名[i]=[" + file + "], ");
+                            needFiles.Append("必須ファイル名[i]=[" + file + "], ");
                         }
                         else
                         {
-                            dptionFiles.Append("必須ファイル名[i]=[null], ");
+                            needFiles.Append("必須ファイル名[i]=[null], ");
                         }
                     }
                 }
-                logger.Error(dptionFiles.ToString());
+                logger.Error(needFiles.ToString());
 
                 // 格納フォルダ内のファイル名取得
                 StringBuilder folderFiles = new StringBuilder();

@@ -7,7 +7,7 @@ using Nouhin.Src.Prop.Check;
 namespace Nouhin.Src.Common.Util
 {
     /// <summary>
-    /// 印刷物作成手段入力 メディアユーティリティクラス
+    /// メディアユーティリティクラス
     /// </summary>
     public static class MediaUtil
     {
@@ -74,7 +74,7 @@ namespace Nouhin.Src.Common.Util
                             // エラーメッセージが設定されていない場合、独自処理する
                             if (string.IsNullOrEmpty(XmlUtil.strMsg))
                             {
-                                string pathEcd = ComUtil.SetPathEcd14(2, folderPath + Constant.IndexFilePath, "0");
+                                string pathEcd = ComUtil.SetPathEcd14(Constant.SearchKindFile, folderPath + Constant.IndexFilePath, "0");
                                 CheckResultMessageProperty message = new CheckResultMessageProperty();
                                 if (!BaseProperty.ErrorMessageDic.TryGetValue(pathEcd + XmlUtil.strECD5_8, out message))
                                 {

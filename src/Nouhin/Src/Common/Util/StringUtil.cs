@@ -990,7 +990,7 @@ namespace Nouhin.Src.Common.Util
     /// </summary>
     /// <param name="value">検査対象文字列</param>
     /// <returns>結果 True:クリア False:エラー</returns>
-    public static bool IsHalfAlphaLNSing(string value)
+    public static bool IsHalfAlphaLNSign(string value)
     {
       logger.Info("START");
 

@@ -96,12 +96,11 @@ namespace Nouhin.Src.Common.Util
                  -- XMLにDTDが存在するとき許可する
                  -- DTDで検証する
                  */
-                string vntStream = xmlFilename;
                 XmlReaderSettings settings = new XmlReaderSettings();
                 settings.DtdProcessing = DtdProcessing.Parse;
                 settings.ValidationType = ValidationType.DTD;
                 settings.XmlResolver = CreateFolderResolver(xmlFilename, dtdFilename);
-                using (XmlReader reader = XmlReader.Create(vntStream, settings))
+                using (XmlReader reader = XmlReader.Create(xmlFilename, settings))
                 {
                     XmlDocument doc = new XmlDocument { XmlResolver = null };
 
@@ -165,13 +164,12 @@ namespace Nouhin.Src.Common.Util
                  -- XMLにDTDが存在するとき許可する
                  -- 非同期OFF
                  */
-                string vntStream = fileName;
                 XmlReaderSettings settings = new XmlReaderSettings();
                 settings.DtdProcessing = DtdProcessing.Parse;
                 settings.ValidationType = ValidationType.DTD;
                 settings.XmlResolver = CreateFolderResolver(fileName);
                 settings.Async = false;
-                using (XmlReader reader = XmlReader.Create(vntStream, settings))
+                using (XmlReader reader = XmlReader.Create(fileName, settings))
                 {
                     XmlDocument doc = new XmlDocument { XmlResolver = null };
 
@@ -227,13 +225,12 @@ namespace Nouhin.Src.Common.Util
                  -- XMLのDTDは無視する
                  -- 非同期OFF
                  */
-                string vntStream = fileName;
                 XmlReaderSettings settings = new XmlReaderSettings();
                 settings.DtdProcessing = DtdProcessing.Ignore;
                 settings.ValidationType = ValidationType.DTD;
                 settings.XmlResolver = new XmlUrlResolver();
                 settings.Async = false;
-                using (XmlReader reader = XmlReader.Create(vntStream, settings))
+                using (XmlReader reader = XmlReader.Create(fileName, settings))
                 {
                     XmlDocument doc = new XmlDocument { XmlResolver = null };
 
@@ -297,20 +294,20 @@ namespace Nouhin.Src.Common.Util
                 IEnumerable<string> elements = null;
                 if (tags.Length == 1)
                 {
-                    elements = xml.Root.Descendants(tags[0]).Select(x => (string)x.Value);
+                    elements = xml.Root.Descendants(tags[0]).Select(x => x.Value);
                 }
                 else if (tags.Length == 2)
                 {
-                    elements = xml.Root.Elements(tags[0]).Descendants(tags[1]).Select(x => (string)x.Value);
+                    elements = xml.Root.Elements(tags[0]).Descendants(tags[1]).Select(x => x.Value);
                 }
                 else if (tags.Length == 3)
                 {
-                    elements = xml.Root.Elements(tags[0]).Elements(tags[1]).Descendants(tags[2]).Select(x => (string)x.Value);
+                    elements = xml.Root.Elements(tags[0]).Elements(tags[1]).Descendants(tags[2]).Select(x => x.Value);
                 }
                 else if (tags.Length == 4)
                 {
                     elements = xml.Root.Elements(tags[0]).Elements(tags[1]).Elements(tags[2]).Descendants(tags[3])
-                        .Select(x => (string)x.Value);
+                        .Select(x => x.Value);
                 }
                 else
                 {
@@ -322,7 +319,7 @@ namespace Nouhin.Src.Common.Util
                     }
 
                     
-                    elements = xml.Root.Descendants(tagName).Select(x => (string)x.Value);
+                    elements = xml.Root.Descendants(tagName).Select(x => x.Value);
                 }
 
                 // タグ値をリストに格納
