@@ -63,7 +63,7 @@ namespace Nouhin.Tests
             BaseProperty.wizardProperty = new WizardProperty { REStart = Constant.FormIdWizard03A, TourokuInfo = "1", NouhinDataInfo = "1", Folder = new List<string> { @"C:\A", @"C:\B" }, AbortCount = "5" };
             new BaseForm().RefreshWizardFile();
             BaseProperty.wizardProperty = new WizardProperty();
-            new MainModel().CreateWizardPorp();
+            new MainModel().CreateWizardProp();
             Assert.Equal(Constant.FormIdWizard03A, BaseProperty.wizardProperty.REStart);
             Assert.Equal(new[] { @"C:\A", @"C:\B" }, BaseProperty.wizardProperty.Folder);
             Assert.Equal("5", BaseProperty.wizardProperty.AbortCount);

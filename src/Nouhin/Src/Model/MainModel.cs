@@ -18,7 +18,7 @@ namespace Nouhin.Src.Model
         /// <summary>
         /// ウィザード情報プロパティを作成する
         /// </summary>
-        public void CreateWizardPorp()
+        public void CreateWizardProp()
         {
             // 開始
 

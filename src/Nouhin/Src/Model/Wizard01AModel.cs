@@ -32,7 +32,7 @@ namespace Nouhin.Src.Model
                 var xmlele = XDocument.Load(xmlPath).Element("insidedata");
 
                 // 登録票管理情報プロパティの作成
-                Nouhin.Src.Prop.Key.TourokuMgntProperty property = new Nouhin.Src.Prop.Key.TourokuMgntProperty();
+                TourokuMgntProperty property = new TourokuMgntProperty();
                 property.TourokuNumYear = xmlele.Element("登録番号").Element("登録番号_登録年").Value;
                 property.TourokuNumOrder = xmlele.Element("登録番号").Element("登録番号_登録順").Value;
                 property.TourokuNum2 = xmlele.Element("登録番号").Element("登録番号_補助番号").Value;

@@ -24,12 +24,12 @@ namespace Nouhin.Src.Model
         /// <summary>
         /// 成果品チェック初期化デリゲート
         /// </summary>
-        public event ThredInitDelegate InitDlg = null;
+        public event ThreadInitDelegate InitDlg = null;
 
         /// <summary>
         /// 成果品チェックプログレスバーデリゲート
         /// </summary>
-        public event ThredProgressDelegate ProgressDlg = null;
+        public event ThreadProgressDelegate ProgressDlg = null;
 
         /// <summary>
         /// 成果品チェック完了デリゲート
@@ -76,8 +76,7 @@ namespace Nouhin.Src.Model
             try
             {
                 // エラー情報プロパティ初期化
-                Prop.Check.ErrorXmlProperty argErrorXmlProperty = new Prop.Check.ErrorXmlProperty();
-                BaseProperty.errorXmlProperty = argErrorXmlProperty;
+                BaseProperty.errorXmlProperty = new ErrorXmlProperty();
 
                 BaseProperty.hozonFilePropertyList = new List<HozonFileProperty>();
                 BaseProperty.xmlFileProperty = new XmlFileProperty();
@@ -594,11 +593,11 @@ namespace Nouhin.Src.Model
         /// <summary>
         /// 成果品チェック初期化デリゲート
         /// </summary>
-        public delegate void ThredInitDelegate();
+        public delegate void ThreadInitDelegate();
 
         /// <summary>
         /// 成果品チェックプログレスバーデリゲート
         /// </summary>
-        public delegate void ThredProgressDelegate();
+        public delegate void ThreadProgressDelegate();
     }
 }

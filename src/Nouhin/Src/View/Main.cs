@@ -32,7 +32,7 @@ namespace Nouhin.Src.View
             try
             {
                 var model = new MainModel();
-                model.CreateWizardPorp();
+                model.CreateWizardProp();
 
                 string formId = Constant.FormIdWizard01A;
                 if (string.IsNullOrEmpty(BaseProperty.wizardProperty.REStart) || Constant.CheckEndFlgOK.Equals(BaseProperty.wizardProperty.CheckEndFlg))

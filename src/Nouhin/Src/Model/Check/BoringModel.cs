@@ -126,7 +126,7 @@ namespace Nouhin.Src.Model.Check
                 bool blnXmlFlg = XmlUtil.IsDtd(strBoringPath + "\\", "BORING.XML", "BRG0150.DTD");
                 if (!blnXmlFlg) {
                     //DTD不一致
-                    string strOutPutPath = ComUtil.SetPathEcd14(2, @"BORING/BORING.XML", "0");
+                    string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, @"BORING/BORING.XML", "0");
                     if (!string.IsNullOrEmpty(XmlUtil.strMsg)) {
                         //致命的なエラーが発生した
                         ComUtil.OutPut(intMedNo, @"BORING/BORING.XML", "XML構文", XmlUtil.strMsg, "　", Constant.MsgErrXmlPS);
@@ -264,15 +264,15 @@ namespace Nouhin.Src.Model.Check
                     false, CheckUtil.CheckKind.ckLHan.ToString(), 11, 11, "sBb,sRr,sGg,xNum,xNum,xNum,xNum,s.,xLHan,xLHan,xLHan");
                 if (blnLogImgFileErr) {
                     blnLogImgFile = true;
-                    string[] strArrLogLethe;
-                    strArrLogLethe = XmlUtil.GetElement(XmlUtil.vntDoc, "電子簡略柱状図ファイル名");
-                    for (int i = 0; i < strArrLogLethe.Length; i++) {
-                        if (!".P21".Equals(Path.GetExtension(strArrLogLethe[i]).ToUpper(new CultureInfo("ja-JP", false))) &&
-                            !".DWG".Equals(Path.GetExtension(strArrLogLethe[i]).ToUpper(new CultureInfo("ja-JP", false))) &&
-                            !".DXF".Equals(Path.GetExtension(strArrLogLethe[i]).ToUpper(new CultureInfo("ja-JP", false)))) {
+                    string[] strArrLogKanryaku;
+                    strArrLogKanryaku = XmlUtil.GetElement(XmlUtil.vntDoc, "電子簡略柱状図ファイル名");
+                    for (int i = 0; i < strArrLogKanryaku.Length; i++) {
+                        if (!".P21".Equals(Path.GetExtension(strArrLogKanryaku[i]).ToUpper(new CultureInfo("ja-JP", false))) &&
+                            !".DWG".Equals(Path.GetExtension(strArrLogKanryaku[i]).ToUpper(new CultureInfo("ja-JP", false))) &&
+                            !".DXF".Equals(Path.GetExtension(strArrLogKanryaku[i]).ToUpper(new CultureInfo("ja-JP", false)))) {
                             //[{0}]の[{1}]の値「{2}」が正しくありません。拡張子が「.P21」「.DWG」「.DXF」以外となっています。
-                            string strOutPutPath = ComUtil.SetPathEcd14(2, @"BORING/BORING.XML", "1");
-                            ComUtil.ErrOutPut(intMedNo, @"BORING/BORING.XML", strOutPutPath + "3068", strArrLogLethe[i]);
+                            string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, @"BORING/BORING.XML", "1");
+                            ComUtil.ErrOutPut(intMedNo, @"BORING/BORING.XML", strOutPutPath + "3068", strArrLogKanryaku[i]);
                         }
                     }
                 }
@@ -342,13 +342,13 @@ namespace Nouhin.Src.Model.Check
                             //下位4桁の連番がすべて同じ場合
                         } else {
                             //[{0}]の値「{1}」が[{2}]の値「{3}」、[{4}]の値「{5}」と連番が一致しません。
-                            string strOutPutPath = ComUtil.SetPathEcd14(2, @"BORING/BORING.XML", "0");
+                            string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, @"BORING/BORING.XML", "0");
                             ComUtil.ErrOutPut(intMedNo, @"BORING/BORING.XML", strOutPutPath + "3066");
                         }
                     }
                 } else {
                     // 要素の数量が一致しない場合
-                    string strOutPutPath = ComUtil.SetPathEcd14(2, @"BORING/BORING.XML", "0");
+                    string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, @"BORING/BORING.XML", "0");
                     ComUtil.ErrOutPut(intMedNo, @"BORING/BORING.XML", strOutPutPath + "3067");
                 }
             }
@@ -534,7 +534,7 @@ namespace Nouhin.Src.Model.Check
                 // XMLﾌﾟﾛｾｯｻｺﾝﾎﾟｰﾈﾝﾄ
                 if (!XmlUtil.IsDtd(strBoringDataPath + "\\", strXmlFileName, "BED0210.DTD")) {
                     //DTD不一致
-                    string strOutPutPath = ComUtil.SetPathEcd14(2, @"BORING/DATA/" + strXmlFileName, "0");
+                    string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, @"BORING/DATA/" + strXmlFileName, "0");
                     if (!string.IsNullOrEmpty(XmlUtil.strMsg)) {
                         //致命的なエラーが発生した
                         ComUtil.OutPut(intMedNo, @"BORING/DATA/" + strXmlFileName, "XML構文", XmlUtil.strMsg, "　", Constant.MsgErrXmlPS);
@@ -755,7 +755,7 @@ namespace Nouhin.Src.Model.Check
                         //文字列の長さ及び型OKの場合
                         if (!aryMatchStrings.Contains(strArrRank[0])) {
                             //比べて対象文字列が含まない
-                            string strOutPutPath = ComUtil.SetPathEcd14(2, strOutputPath, "1");
+                            string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, strOutputPath, "1");
                             ComUtil.ErrOutPut(intMedNo, strOutputPath, strOutPutPath + "3064", strTagName, strArrRanks[intCount], strErrMsg);
                         }
                     }
@@ -1067,7 +1067,7 @@ namespace Nouhin.Src.Model.Check
                 bool blnFlg = XmlUtil.IsDtd(strBoringPicPath + "\\", "COREPIC.XML", "CPIC0110.DTD");
                 if (!blnFlg) {
                     //DTD不一致
-                    string strOutPutPath = ComUtil.SetPathEcd14(2, @"BORING/PIC/COREPIC.XML", "0");
+                    string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, @"BORING/PIC/COREPIC.XML", "0");
                     if (!string.IsNullOrEmpty(XmlUtil.strMsg)) {
                         //致命的なエラーが発生した
                         ComUtil.OutPut(intMedNo, @"BORING/PIC/COREPIC.XML", "XML構文", XmlUtil.strMsg, "　", Constant.MsgErrXmlPS);
@@ -1279,7 +1279,7 @@ namespace Nouhin.Src.Model.Check
                 bool blnFlg = XmlUtil.IsDtd(strBoringTestPath + "\\", "GRNDTST.XML", "GTST0120.DTD");
                 if (!blnFlg) {
                     //DTD不一致
-                    string strOutPutPath = ComUtil.SetPathEcd14(2, @"BORING/TEST/GRNDTST.XML", "0");
+                    string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, @"BORING/TEST/GRNDTST.XML", "0");
                     if (!string.IsNullOrEmpty(XmlUtil.strMsg)) {
                         //致命的なエラーが発生した
                         ComUtil.OutPut(intMedNo, @"BORING/TEST/GRNDTST.XML", "XML構文", XmlUtil.strMsg, "　", Constant.MsgErrXmlPS);
@@ -1458,12 +1458,12 @@ namespace Nouhin.Src.Model.Check
                                 arystrRanks[i].Trim().Substring(arystrRanks[i].Trim().Length - 4, 4).IsSNum()) ||
                                 !string.Equals("-", arystrRanks[i].Trim().Substring(10, 1))) {
                                 //[規格番号] [{0}]に、適切でない書式は使われています。
-                                string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                                string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                                 ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3073", arystrRanks[i]);
                             }
                         } else {
                             //[規格番号] [{0}]に、適切でない書式は使われています。 
-                            string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                            string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                             ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3073", arystrRanks[i]);
                         }
                     }
@@ -1480,7 +1480,7 @@ namespace Nouhin.Src.Model.Check
                                 arystrRanks[i].Trim().Substring(arystrRanks[i].Trim().Length - 4, 4).IsSNum()) ||
                                 !string.Equals("-", arystrRanks[i].Trim().Substring(8, 1))) {
                                 //[基準番号] [{0}]に、適切でない書式が使われています。
-                                string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                                string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                                 ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3074", arystrRanks[i]);
                             }
                         } else if (arystrRanks[i].Length >= 3 && "JHS".Equals(arystrRanks[i].Substring(0, 3).Trim().ToUpper(new CultureInfo("ja-JP", false)))) {
@@ -1490,12 +1490,12 @@ namespace Nouhin.Src.Model.Check
                                 arystrRanks[i].Trim().Substring(arystrRanks[i].Trim().Length - 4, 4).IsSNum()) ||
                                 !string.Equals("-", arystrRanks[i].Trim().Substring(7, 1))) {
                                 //[基準番号] [{0}]に、適切でない書式が使われています。
-                                string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                                string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                                 ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3075", arystrRanks[i]);
                             }
                         } else {
                             //[基準番号] [{0}]に、適切でない書式が使われています。
-                            string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                            string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                             ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3076", arystrRanks[i]);
                         }
                     }
@@ -1513,11 +1513,11 @@ namespace Nouhin.Src.Model.Check
                                 if (!arystrRanks[i].Trim().Substring(3, 4).IsSNum()) {
                                     if (string.Compare(arystrRanks[i].Trim().Substring(0, 3), "BRG") != 0) {
                                         //[フォルダ名]の値「{0}」が「BRG」で始まっていません
-                                        string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                                        string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                                         ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3077", arystrRanks[i]);
                                     } else {
                                         //[フォルダ名]の値「{0}」が「BRGnnnn」または「BRGnnnnA」以外の形式で記されています。
-                                        string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                                        string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                                         ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3078", arystrRanks[i]);
                                     };
                                 }
@@ -1527,17 +1527,17 @@ namespace Nouhin.Src.Model.Check
                                     !"A".Equals(arystrRanks[i].Trim().Substring(7, 1))) {
                                     if (string.Compare(arystrRanks[i].Trim().Substring(0, 3), "BRG") != 0) {
                                         //[フォルダ名]の値「{0}」が「BRG」で始まっていません
-                                        string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                                        string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                                         ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3077", arystrRanks[i]);
                                     } else {
                                         //[フォルダ名]の値「{0}」が「BRGnnnn」または「BRGnnnnA」以外の形式で記されています。
-                                        string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                                        string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                                         ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3078", arystrRanks[i]);
                                     };
                                 }
                             } else {
                                 //[フォルダ名]の値「{0}」が「BRGnnnn」または「BRGnnnnA」以外の形式で記されています。
-                                string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                                string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                                 ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3078", arystrRanks[i]);
                             }
                         } else if (arystrRanks[i].Length >= 3 && "SIT".Equals(arystrRanks[i].Substring(0, 3).Trim().ToUpper(new CultureInfo("ja-JP", false)))) {
@@ -1545,17 +1545,17 @@ namespace Nouhin.Src.Model.Check
                             if (arystrRanks[i].Trim().Length != 7 || !arystrRanks[i].Trim().Substring(3, 4).IsSNum()) {
                                 if (string.Compare(arystrRanks[i].Trim().Substring(0, 3), "SIT") != 0) {
                                     //[フォルダ名]の値「{0}」が「SIT」で始まっていません
-                                    string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                                    string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                                     ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3077", arystrRanks[i]);
                                 } else {
                                     //[フォルダ名]の値「{0}」が「BRGnnnn」または「BRGnnnnA」以外の形式で記されています。
-                                    string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                                    string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                                     ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3078", arystrRanks[i]);
                                 };
                             }
                         } else {
                             //[フォルダ名]の値「{0}」が「BRGnnnn」または「BRGnnnnA」以外の形式で記されています。
-                            string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                            string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                             ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3078", arystrRanks[i]);
                         }
                     }
@@ -1571,7 +1571,7 @@ namespace Nouhin.Src.Model.Check
                 List<XElement> lstShiken = XmlUtil.GetElementsByTagName(XmlUtil.vntDoc, "試験情報");
                 if (lstShiken.Count == 0) {
                     //「試験情報」がないもの場合
-                    string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                    string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                     ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3079");
                 }
 
@@ -1622,7 +1622,7 @@ namespace Nouhin.Src.Model.Check
                             // 要素の値空ではない場合
                             if (!arystrRanks[i].CheckStrToFloat()) {
                                 //[{0}]の値「{1}」が、浮動小数点数の正規表現に一致しません。{2}
-                                string strOutPutPath = ComUtil.SetPathEcd14(2, strOutputPath, "1");
+                                string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, strOutputPath, "1");
                                 ComUtil.ErrOutPut(intMedNo, strOutputPath, strOutPutPath + "3063", strTagName, arystrRanks[i], strErrorMsg);
                             } else {
                                 // 位置。
@@ -1635,7 +1635,7 @@ namespace Nouhin.Src.Model.Check
                                 if (intLen != intDecimalCount) {
                                     // 桁数が一致しない場合
                                     //[{0}]の値「{1}」が、浮動小数点数の正規表現に一致しません。{2}
-                                    string strOutPutPath = ComUtil.SetPathEcd14(2, strOutputPath, "1");
+                                    string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, strOutputPath, "1");
                                     ComUtil.ErrOutPut(intMedNo, strOutputPath, strOutPutPath + "3063", strTagName, arystrRanks[i], strErrorMsg);
                                 }
                             }
@@ -1690,7 +1690,7 @@ namespace Nouhin.Src.Model.Check
                     //2つ以上あれば 
                     if (intCount > 1) {
                         // [フォルダ名]に、名前重複があります。
-                        string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                        string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                         ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3071", arystrRanks[i]);
                     }
                 }
@@ -1730,7 +1730,7 @@ namespace Nouhin.Src.Model.Check
                             if (sElectronicFileName.Length > 7 && sDataFileName.Length > 7 &&
                                 !sElectronicFileName.Trim().Substring(2, 6).Equals(sDataFileName.Trim().Substring(2, 6))) {
                                 //[{0}]と[{1}]の連番が一致しません。
-                                string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/GRNDTST.XML", "1");
+                                string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/GRNDTST.XML", "1");
                                 ComUtil.ErrOutPut(intMedNo, "BORING/TEST/GRNDTST.XML", strOutPutPath + "3072", sDataFileName, sElectronicFileName);
                             }
                         }
@@ -1854,7 +1854,7 @@ namespace Nouhin.Src.Model.Check
                 bool blnFlg = XmlUtil.IsDtd(strBoringTestPath + "\\", "STLIST.XML", "ST0210.DTD");
                 if (!blnFlg) {
                     //DTD不一致
-                    string strOutPutPath = ComUtil.SetPathEcd14(2, @"BORING/TEST/STLIST.XML", "0");
+                    string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, @"BORING/TEST/STLIST.XML", "0");
                     if (!string.IsNullOrEmpty(XmlUtil.strMsg)) {
                         //致命的なエラーが発生した
                         ComUtil.OutPut(intMedNo, @"BORING/TEST/STLIST.XML", "XML構文", XmlUtil.strMsg, "　", Constant.MsgErrXmlPS);
@@ -1898,7 +1898,7 @@ namespace Nouhin.Src.Model.Check
                 List<XElement> lstShikenInfo = XmlUtil.GetElementsByTagName(XmlUtil.vntDoc, "試験情報");
                 if (lstShikenInfo.Count == 0) {
                     //「試験情報」がないもの場合
-                    string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/TEST/STLIST.XML", "1");
+                    string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/TEST/STLIST.XML", "1");
                     ComUtil.ErrOutPut(intMedNo, "BORING/TEST/STLIST.XML", strOutPutPath + "3079");
                 }
             }
@@ -2060,7 +2060,7 @@ namespace Nouhin.Src.Model.Check
                         bool blnFlg = XmlUtil.IsDtd(strBoringTestSubDirPath + "\\", strXmlFileName, sXmlDtd);
                         if (!blnFlg) {
                             //DTD不一致
-                            string strOutPutPath = ComUtil.SetPathEcd14(2, @"BORING/TEST/" + strXmlFileName, "0");
+                            string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, @"BORING/TEST/" + strXmlFileName, "0");
                             if (!string.IsNullOrEmpty(XmlUtil.strMsg)) {
                                 //致命的なエラーが発生した
                                 ComUtil.OutPut(intMedNo, @"BORING/TEST/" + strXmlFileName, "XML構文", XmlUtil.strMsg, "　", Constant.MsgErrXmlPS);
@@ -2518,7 +2518,7 @@ namespace Nouhin.Src.Model.Check
                 bool blnXmlFlg = XmlUtil.IsDtd(strBoringOthrsPath + "\\", "OTHRFLS.XML", "OTHR0110.DTD");
                 if (!blnXmlFlg) {
                     //DTD不一致
-                    string strOutPutPath = ComUtil.SetPathEcd14(2, @"BORING/OTHRS/OTHRFLS.XML", "0");
+                    string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, @"BORING/OTHRS/OTHRFLS.XML", "0");
                     if (!string.IsNullOrEmpty(XmlUtil.strMsg)) {
                         //致命的なエラーが発生した
                         ComUtil.OutPut(intMedNo, @"BORING/OTHRS/OTHRFLS.XML", "XML構文", XmlUtil.strMsg, "　", Constant.MsgErrXmlPS);
@@ -2585,7 +2585,7 @@ namespace Nouhin.Src.Model.Check
                     for (int i = 0; i < arystrRanks.Length; i++) {
                         if (Path.GetExtension(arystrRanks[i]).Length != 3 && Path.GetExtension(arystrRanks[i]).Length != 4) {
                             // [{0}]　の　[{1}]　の値が正しくありません。
-                            string strOutPutPath = ComUtil.SetPathEcd14(2, "BORING/OTHRS/OTHRFLS.XML", "1");
+                            string strOutPutPath = ComUtil.SetPathEcd14(Constant.SearchKindFile, "BORING/OTHRS/OTHRFLS.XML", "1");
                             ComUtil.ErrOutPut(intMedNo, "BORING/OTHRS/OTHRFLS.XML", strOutPutPath + "3065", "電子データファイル名", arystrRanks[i]);
                         }
                     }

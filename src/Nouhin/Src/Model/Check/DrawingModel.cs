@@ -137,7 +137,7 @@ namespace Nouhin.Src.Model.Check {
                 //DTDﾁｪｯｸ
                 bool blnDtd = XmlUtil.IsDtd( strDrawingPath + "\\", "DRAWING.XML", "DRAW04.DTD" );
                 if ( !blnDtd ) {
-                    string strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "0" );
+                    string strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "0" );
                     if ( !string.IsNullOrEmpty( XmlUtil.strMsg ) ) {
                         ComUtil.OutPut( intMedNo, "DRAWING/DRAWING.XML", "XML構文", XmlUtil.strMsg, "　", Constant.MsgErrXmlPS, 2 );
                     } else {
@@ -187,17 +187,17 @@ namespace Nouhin.Src.Model.Check {
 
                 //【対象工種_数値】（３ｹﾀ固定）
                 CheckUtil.ItemCheck( ListKyoutuu[0], intMedNo, "DRAWING/DRAWING.XML", "共通情報/対象工種-数値", true, "ckDigit", 3, 3 );
-                string[] para1 = XmlUtil.SelectNodesValue( ListKyoutuu[0], "共通情報/対象工種-数値" );
+                string[] taishouValue = XmlUtil.SelectNodesValue( ListKyoutuu[0], "共通情報/対象工種-数値" );
                 bool aFlag = true;
-                for ( int i = 0; i < para1.Length; i++ ) {
-                    if ( !string.IsNullOrEmpty( para1[i].Trim() ) ) {
+                for ( int i = 0; i < taishouValue.Length; i++ ) {
+                    if ( !string.IsNullOrEmpty( taishouValue[i].Trim() ) ) {
                         aFlag = false;
                         break;
                     }
                 }
                 //---(3105+DRAWING.XML,1, [DRAWING.XML/共通情報/対象工種-数値], [対象工種-数値],[終了])
                 if ( aFlag ) {
-                    var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                    var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                     ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3105" );
                 }
 
@@ -208,12 +208,12 @@ namespace Nouhin.Src.Model.Check {
                         CheckUtil.ItemCheck( XmlUtil.vntDoc, intMedNo, "DRAWING/DRAWING.XML", "共通情報/追加工種/追加対象工種-概要", false, "ckReg", 0, 254 );
                     }
                 } else {
-                    string[] value4 = XmlUtil.GetElement( XmlUtil.vntDoc, "共通情報/追加工種/追加対象工種-数値" );
-                    for ( int i = 0; i < value4.Length; i++ ) {
-                        if ( !string.IsNullOrEmpty( value4[i].Trim() ) ) {
+                    string[] tsuikaValue = XmlUtil.GetElement( XmlUtil.vntDoc, "共通情報/追加工種/追加対象工種-数値" );
+                    for ( int i = 0; i < tsuikaValue.Length; i++ ) {
+                        if ( !string.IsNullOrEmpty( tsuikaValue[i].Trim() ) ) {
                             //---(3106+DRAWING.XML,1, [DRAWING.XML/追加工種/追加対象工種-数値], [追加対象工種-数値],[終了])
-                            var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
-                            ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3106", new string[] { value4[i] } );
+                            var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
+                            ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3106", new string[] { tsuikaValue[i] } );
                         }
                     }
                 }
@@ -372,7 +372,7 @@ namespace Nouhin.Src.Model.Check {
                 for ( int i = 0; i < elementValue.Length; i++ ) {
                     if ( StringUtil.ToIntOrDefault( elementValue[i],0 ) >= int.Parse( "009" ) &&
                         StringUtil.ToIntOrDefault( elementValue[i],0 ) <= int.Parse( "099" ) ) {
-                        var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                        var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                         ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3090", new string[] {
                             //---(3090+DRAWING.XML／[共通情報/対象工種_数値],1, [共通情報/対象工種-数値], [追加対象工種番号指定外],[終了])
                             elementValue[i]
@@ -421,11 +421,11 @@ namespace Nouhin.Src.Model.Check {
                     }
                     if ( !flg1 ) {
                         //---(3091+DRAWING.XML／[共通情報/追加工種/追加対象工種_数値],1, [追加対象工種番号指定外], [追加対象工種],[終了])
-                        var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                        var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                         ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3091", new string[] { taishouValue[i] } );
                     } else if ( !flg2 ) {
                         //---(3092+DRAWING.XML／[共通情報/追加工種/追加対象工種_数値],1, [対象工種一致無し], [共通情報/対象工種-数値],[終了])
-                        var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                        var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                         ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3092", new string[] { taishouValue[i] } );
                     } else {
                         //エラーなし
@@ -472,7 +472,7 @@ namespace Nouhin.Src.Model.Check {
                         }
                     }
                     if ( cnt > 1 && !flg ) {
-                        var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                        var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                         ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3103", new string[] {
                             //---(3103+DRAWING.XML／[同一追加ｻﾌﾞﾌｫﾙﾀﾞ検出],1, [共通情報/サブフォルダ/追加サブフォルダ名称], [追加サブフォルダ名称],[終了])
                             subfolderName[i]
@@ -498,7 +498,7 @@ namespace Nouhin.Src.Model.Check {
             logger.Info( "START" );
             try {
                 string filename, zumenno, zumenkeshou;
-                string knshshrk="";
+                string tsuikazumenryaku="";
 
                 //図面情報要素群ﾘｽﾄ取得
                 List<XElement> zumenlist = XmlUtil.GetElementsByTagName( XmlUtil.vntDoc, "図面情報" );
@@ -528,17 +528,17 @@ namespace Nouhin.Src.Model.Check {
 
                         if ( checkPath ) {
                             //図面ﾌｧｲﾙの拡張子はTIF、DWGしか認めません。
-                            var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                            var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                             ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3087", new string[] { filename.Replace( Path.GetExtension( filename ), ".***" ) } );
                         }
                     }
 
-                    knshshrk = "";
+                    tsuikazumenryaku = "";
                     if ( XmlUtil.SelectNodesValue( zumenlist[i], "追加図面種類/追加図面種類-略語" ).Length != 0 ) {
-                        knshshrk = XmlUtil.SelectNodesValue( zumenlist[i], "追加図面種類/追加図面種類-略語" )[0];
+                        tsuikazumenryaku = XmlUtil.SelectNodesValue( zumenlist[i], "追加図面種類/追加図面種類-略語" )[0];
                     }
 
-                    if ( string.Compare( zumenno, knshshrk ) != 0 ) {//図面種類が追加図面種類-略語と異なる条件
+                    if ( string.Compare( zumenno, tsuikazumenryaku ) != 0 ) {//図面種類が追加図面種類-略語と異なる条件
                         if ( StringUtil.ToIntOrDefault( taishoukousyu,0 ) >= int.Parse( "001" ) &&
                             StringUtil.ToIntOrDefault( taishoukousyu,0 ) <= int.Parse( "008" ) ) {
                             // ｶﾞｲﾄﾞﾗｲﾝCSVの存在するフォルダを探索する
@@ -555,12 +555,12 @@ namespace Nouhin.Src.Model.Check {
                         } else if ( StringUtil.ToIntOrDefault( taishoukousyu,0 ) >= int.Parse( "100" ) &&
                             StringUtil.ToIntOrDefault( taishoukousyu,0 ) <= int.Parse( "999" ) ) {
                             if ( XmlUtil.SelectNodesValue( zumenlist[i], "追加図面種類/追加図面種類-略語" ).Length != 0 ) {
-                                knshshrk = XmlUtil.SelectNodesValue( zumenlist[i], "追加図面種類/追加図面種類-略語" )[0];
-                                if ( string.IsNullOrEmpty( knshshrk.Trim() ) ) {
+                                tsuikazumenryaku = XmlUtil.SelectNodesValue( zumenlist[i], "追加図面種類/追加図面種類-略語" )[0];
+                                if ( string.IsNullOrEmpty( tsuikazumenryaku.Trim() ) ) {
                                     flg1 = true;
                                 }
                                 if ( !string.Equals( zumenno.ToUpper( new CultureInfo( "ja-JP", false ) ),
-                                    knshshrk.ToUpper( new CultureInfo( "ja-JP", false ) ) ) ) {
+                                    tsuikazumenryaku.ToUpper( new CultureInfo( "ja-JP", false ) ) ) ) {
                                     flg2 = true;
                                 }
                             }
@@ -572,14 +572,14 @@ namespace Nouhin.Src.Model.Check {
                         flg1 = true;
                     }
                     if ( flg1 ) {
-                        var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                        var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                         ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3088", new string[] {
                             //---(3088+DRAWING.XML／[DRAWING/図面情報/図面ファイル名],2, [対象工種番号とファイル名の整合], [-])
                             filename
                         } );
                     }
                     if ( flg2 ) {
-                        var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                        var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                         ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3089", new string[] {
                             //---(3089+DRAWING.XML／[DRAWING/図面情報/図面ファイル名],2, [追加図面種類-略語とファイル名の不一致], [-])
                             filename
@@ -644,7 +644,7 @@ namespace Nouhin.Src.Model.Check {
                 for ( int i = 0; i < valConv.Length; i++ ) {
                     if ( !"00".Equals( valConv[i] ) && !"01".Equals( valConv[i] ) && !"99".Equals( valConv[i] ) ) {
                         //---(3095+DRAWING.XML／[測地系属性値 == "00" or "01" or "99"],1, [DRAWINGXMLでは測地系不正], [測地系],[終了])
-                        var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                        var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                         ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3095", new string[] {
                             valConv[i]
                         } );
@@ -790,7 +790,7 @@ namespace Nouhin.Src.Model.Check {
                             if ( ( XmlUtil.SelectNodesValue( checkList[j], "緯度経度" ).Length != 2 )
                                         && ( XmlUtil.SelectNodesValue( checkList[j], "平面直角座標" ).Length != 2 ) ) {
                                 //---(3097+DRAWING.XML,1, [図面番号], [図面名])
-                                var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                                var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                                 ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3097", new string[] {
                                     zumenNum, zumenshu
                                 } );
@@ -800,7 +800,7 @@ namespace Nouhin.Src.Model.Check {
 
                         // 基準点情報が存在しない場合
                         if ( checkList.Count == 0 ) {
-                            var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                            var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                             ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3097", new string[] {
                                 zumenNum, zumenshu
                             } );
@@ -981,14 +981,14 @@ namespace Nouhin.Src.Model.Check {
                             if ( "ST".Equals( shu ) ) {
                                 if ( !( yobiEa.Length == 22 ) ) {
                                     //---(3099+DRAWING.XML,1, [「ST」が22文字ではない], [予備],[終了])
-                                    var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                                    var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                                     ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3099", new string[] {
                                         filename
                                     } );
                                 } else {
                                     if ( !( this.BoFormatCheck( emptyElementCheckList[0], "sSs,sTt,sAa,xNum,xNum,xNum,xNum,s+,xNum,xNum,s.,xNum,s-,xNum,xNum,xNum,xNum,s+,xNum,xNum,s.,xNum" ) == 1 ) ) {
                                         //---(3100+DRAWING.XML,1, [「ST」の書式誤り], [予備],[終了])
-                                        var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                                        var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                                         ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3100", new string[] {
                                             filename, emptyElementCheckList[0]
                                         } );
@@ -998,14 +998,14 @@ namespace Nouhin.Src.Model.Check {
 
                                 if ( !( yobiEa.Length == 17 ) ) {
                                     //---(3101+DRAWING.XML,1, [「KP」が17文字ではない], [予備],[終了])
-                                    var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                                    var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                                     ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3101", new string[] {
                                         filename
                                     } );
                                 } else {
                                     if ( !( this.BoFormatCheck( emptyElementCheckList[0], "sKk,sPp,xNum,xNum,xNum,s.,xNum,xNum,xNum,s-,xNum,xNum,xNum,s.,xNum,xNum,xNum" ) == 1 ) ) {
                                         //---(3102+DRAWING.XML,1, [「KP」の書式誤り], [予備],[終了])
-                                        var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                                        var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                                         ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3102", new string[] {
                                             filename, emptyElementCheckList[0]
                                         } );
@@ -1022,7 +1022,7 @@ namespace Nouhin.Src.Model.Check {
                     }
                     //ST、KPの予備が１件もない場合はエラー
                     if ( flg && yobi.Length == yobidataflg ) {
-                        var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                        var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                         ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3098", new string[] {
                             filename,zumenshu
                         } );
@@ -1170,7 +1170,7 @@ namespace Nouhin.Src.Model.Check {
 
                 if ( !StringUtil.IsReal( strZahyou ?? "" ) ) {
                     //---(3096+DRAWING.XML,1, [平面直角座標の数値書式], [要素名])
-                    var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                    var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                     ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3096", new string[] {
                         itemName,""
                     } );
@@ -1207,7 +1207,7 @@ namespace Nouhin.Src.Model.Check {
                     }
                     if ( cnt > 1 && Array.IndexOf( checkbaseList, checkbaseList[i] ) == i ) {
                         //---(3104+DRAWING.XML／[同一図面ﾌｧｲﾙ存在],1, [DRAWING/図面情報/図面ファイル名], [図面名])
-                        var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                        var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                         ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3104", new string[] {
                             checkbaseList[i]
                         } );
@@ -1274,7 +1274,7 @@ namespace Nouhin.Src.Model.Check {
                         // 図面ﾌｧｲﾙ名の先頭文字は"C"であること
                         if ( tDenshiyouryouStandard > int.Parse( Constant.DenshiyouryouStandard1 ) && filename[0].Length > 0 &&
                             !"C".Equals( filename[0].Substring( 0, 1 ).ToUpper( new CultureInfo( "ja-JP", false ) ) ) ) {
-                            var strNo2 = ComUtil.SetPathEcd14( 2, "DRAWING/DRAWING.XML", "1" );
+                            var strNo2 = ComUtil.SetPathEcd14( Constant.SearchKindFile, "DRAWING/DRAWING.XML", "1" );
                             ComUtil.ErrOutPut( intMedNo, "DRAWING/DRAWING.XML", strNo2 + "3230", new string[] { filename[0] } );
                             continue;
                         }

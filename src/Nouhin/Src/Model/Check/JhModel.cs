@@ -111,8 +111,8 @@ namespace Nouhin.Src.Model.Check
                 {
                     if (!File.Exists(strJHREFPath + "\\TOUROKU.XML"))
                     {
-                        string strDummy = ComUtil.SetPathEcd14(2, "JH/JHREF/TOUROKU.XML", "0");
-                        ComUtil.ErrOutPut(intMedNo, "JH/JHREF/TOUROKU.XML", strDummy + "3033", new[] { "TOUROKU.XML" });
+                        string strECD14 = ComUtil.SetPathEcd14(Constant.SearchKindFile, "JH/JHREF/TOUROKU.XML", "0");
+                        ComUtil.ErrOutPut(intMedNo, "JH/JHREF/TOUROKU.XML", strECD14 + "3033", new[] { "TOUROKU.XML" });
                     }
                     else
                     {
@@ -157,20 +157,20 @@ namespace Nouhin.Src.Model.Check
                     return;
                 }
                 //バージョン情報
-                string[] strlecd = XmlUtil.GetElement(XmlUtil.vntDoc, "バージョン情報");
-                if (string.IsNullOrEmpty(strlecd[0].Trim()) || !double.TryParse(strlecd[0], out double dblVer) || dblVer < Convert.ToDouble(BaseProperty.ckDefProperty.TourokuXmlVer))
+                string[] strVersion = XmlUtil.GetElement(XmlUtil.vntDoc, "バージョン情報");
+                if (string.IsNullOrEmpty(strVersion[0].Trim()) || !double.TryParse(strVersion[0], out double dblVer) || dblVer < Convert.ToDouble(BaseProperty.ckDefProperty.TourokuXmlVer))
                 {
-                    string strDummy = ComUtil.SetPathEcd14(2, strDispPath + "/TOUROKU.XML", "1");
-                    ComUtil.ErrOutPut(intMedNo, strDispPath + "/TOUROKU.XML", strDummy + "3116");
+                    string strECD14 = ComUtil.SetPathEcd14(Constant.SearchKindFile, strDispPath + "/TOUROKU.XML", "1");
+                    ComUtil.ErrOutPut(intMedNo, strDispPath + "/TOUROKU.XML", strECD14 + "3116");
                     return;
                 }
 
-                string[] strgaiyou = XmlUtil.GetElement(XmlUtil.vntDoc, "登録形態数");
+                string[] strKeitaiNum = XmlUtil.GetElement(XmlUtil.vntDoc, "登録形態数");
                 CheckUtil.ElementCheck(intMedNo, "JH/JHREF/TOUROKU.XML", "登録形態数",
-                    strgaiyou, false, "ckNum", 1, 1, "s1234", "1～4までの半角数字", "");
-                if (!string.IsNullOrEmpty(strgaiyou[0].Trim()) && StringUtil.IsDigit(strgaiyou[0]))
+                    strKeitaiNum, false, "ckNum", 1, 1, "s1234", "1～4までの半角数字", "");
+                if (!string.IsNullOrEmpty(strKeitaiNum[0].Trim()) && StringUtil.IsDigit(strKeitaiNum[0]))
                 {
-                    for (int cnt = 1; cnt <= Convert.ToInt32(strgaiyou[0]); cnt++)
+                    for (int cnt = 1; cnt <= Convert.ToInt32(strKeitaiNum[0]); cnt++)
                     {
                         string strcnt = Convert.ToString(cnt);
                         //形態
@@ -185,13 +185,13 @@ namespace Nouhin.Src.Model.Check
                 //資料名
                 CheckUtil.ItemCheck(XmlUtil.vntDoc, intMedNo, "JH/JHREF/TOUROKU.XML", "資料名", false,
                     "ckNoCheck", 0, 92);
-                string[] strlesimei = XmlUtil.GetElement(XmlUtil.vntDoc, "資料名");
-                for (int cnt = 0; cnt < strlesimei.Length; cnt++)
+                string[] strShiryoumei = XmlUtil.GetElement(XmlUtil.vntDoc, "資料名");
+                for (int cnt = 0; cnt < strShiryoumei.Length; cnt++)
                 {
-                    if (!StringUtil.IsFullString(strlesimei[cnt]))
+                    if (!StringUtil.IsFullString(strShiryoumei[cnt]))
                     {
-                        string strDummy = ComUtil.SetPathEcd14(2, "JH/JHREF/TOUROKU.XML", "1");
-                        ComUtil.ErrOutPut(intMedNo, "JH/JHREF/TOUROKU.XML", strDummy + "3117");
+                        string strECD14 = ComUtil.SetPathEcd14(Constant.SearchKindFile, "JH/JHREF/TOUROKU.XML", "1");
+                        ComUtil.ErrOutPut(intMedNo, "JH/JHREF/TOUROKU.XML", strECD14 + "3117");
                     }
                 }
 
@@ -295,9 +295,9 @@ namespace Nouhin.Src.Model.Check
 
             try
             {
-                string[] claimdataFarray = { "TOUROKU.XML", "TOUROKU.XLS" };
+                string[] tourokuFarray = { "TOUROKU.XML", "TOUROKU.XLS" };
 
-                ComUtil.IsFile(strJHREFPath, "JH/JHREF/", claimdataFarray, intMedNo, 1);
+                ComUtil.IsFile(strJHREFPath, "JH/JHREF/", tourokuFarray, intMedNo, 1);
             }
             catch (Exception e)
             {

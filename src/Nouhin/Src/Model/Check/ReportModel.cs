@@ -156,7 +156,7 @@ namespace Nouhin.Src.Model.Check
 
                 if (!blnRet)
                 {
-                    string strECD5 = ComUtil.SetPathEcd14(2, "REPORT/REPORT.XML", "0");
+                    string strECD5 = ComUtil.SetPathEcd14(Constant.SearchKindFile, "REPORT/REPORT.XML", "0");
                     if (!string.IsNullOrEmpty(XmlUtil.strMsg))
                     {
                         ComUtil.OutPut(intMedNo, "REPORT/REPORT.XML", "XML構文", XmlUtil.strMsg, "\u3000", Constant.MsgErrXmlPS, 2);
@@ -243,13 +243,13 @@ namespace Nouhin.Src.Model.Check
                             // LHアーカイブしている場合
                             if (".LZH".Equals(Path.GetExtension(aryFileName[i])) || ".ZIP".Equals(Path.GetExtension(aryFileName[i])))
                             {
-                                var ecd5_8_LZH_ZIP = ComUtil.SetPathEcd14(2, "REPORT\\REPORT.XML", "1");
+                                var ecd5_8_LZH_ZIP = ComUtil.SetPathEcd14(Constant.SearchKindFile, "REPORT\\REPORT.XML", "1");
                                 ComUtil.ErrOutPut(intMedNo, "REPORT\\REPORT.XML", ecd5_8_LZH_ZIP + "3118", new string[] { aryFileName[i] });
                             }
                             // 上記以外の形式の場合
                             else
                             {
-                                var ecd5_8_PdfOnly = ComUtil.SetPathEcd14(2, "REPORT\\REPORT.XML", "1");
+                                var ecd5_8_PdfOnly = ComUtil.SetPathEcd14(Constant.SearchKindFile, "REPORT\\REPORT.XML", "1");
                                 ComUtil.ErrOutPut(intMedNo, "REPORT\\REPORT.XML", ecd5_8_PdfOnly + "3119", new string[] { aryFileName[i] });
                             }
 
@@ -267,7 +267,7 @@ namespace Nouhin.Src.Model.Check
                     checkLetter = aryFileName[i].Substring(6, 1);
                     if (StringUtil.IsHalfAlphaS(checkLetter))
                     {
-                        var ecd5_7_PdfAlba = ComUtil.SetPathEcd14(2, "REPORT/REPORT.XML", "1");
+                        var ecd5_7_PdfAlba = ComUtil.SetPathEcd14(Constant.SearchKindFile, "REPORT/REPORT.XML", "1");
                         ComUtil.ErrOutPut(intMedNo, "REPORT/REPORT.XML", ecd5_7_PdfAlba + "3120", new string[] { aryFileName[i] });
                     }
                     else
@@ -280,7 +280,7 @@ namespace Nouhin.Src.Model.Check
                         checkLetter = aryFileName[i].Substring(7, 1);
                         if (StringUtil.IsHalfAlphaS(checkLetter))
                         {
-                            var ecd5_8_PdfAlba = ComUtil.SetPathEcd14(2, "REPORT/REPORT.XML", "1");
+                            var ecd5_8_PdfAlba = ComUtil.SetPathEcd14(Constant.SearchKindFile, "REPORT/REPORT.XML", "1");
                             ComUtil.ErrOutPut(intMedNo, "REPORT/REPORT.XML", ecd5_8_PdfAlba + "3120", new string[] { aryFileName[i] });
                         }
                     }
@@ -377,12 +377,12 @@ namespace Nouhin.Src.Model.Check
 
                     if (blnAddAlphabetFlag)
                     {
-                        var ecd5_8_ArryRepOrg = ComUtil.SetPathEcd14(2, "REPORT/REPORT.XML", "1");
+                        var ecd5_8_ArryRepOrg = ComUtil.SetPathEcd14(Constant.SearchKindFile, "REPORT/REPORT.XML", "1");
                         ComUtil.ErrOutPut(intMedNo, "REPORT/REPORT.XML", ecd5_8_ArryRepOrg + "3121", new string[] { aryOrgFileName[i] });
                     }
                     else if (blnOrgFileErrFlag)
                     {
-                        var ecd5_8_ArryRepOrg = ComUtil.SetPathEcd14(2, "REPORT/REPORT.XML", "1");
+                        var ecd5_8_ArryRepOrg = ComUtil.SetPathEcd14(Constant.SearchKindFile, "REPORT/REPORT.XML", "1");
                         ComUtil.ErrOutPut(intMedNo, "REPORT/REPORT.XML", ecd5_8_ArryRepOrg + "3122", new string[] { aryOrgFileName[i] });
                     }
                 }
@@ -546,11 +546,10 @@ namespace Nouhin.Src.Model.Check
                 ComUtil.IsFolder(strReportPath, "REPORT/", strReportFolders, intMedNo, 0);
 
                 // REPORT配下フォルダ名一覧取得
-                var strReportFolers = Array.Empty<string>();
-                strReportFolers = ComUtil.GetFolder(strReportPath);
-                for (var i = 0; i < strReportFolers.Length; i++)
+                var strReportSubFolders = ComUtil.GetFolder(strReportPath);
+                for (var i = 0; i < strReportSubFolders.Length; i++)
                 {
-                    if ("ORG".Equals(strReportFolers[i]))
+                    if ("ORG".Equals(strReportSubFolders[i]))
                     {
                         // REPORT/ORGチェック
                         ReportOrgCheck(strReportPath + "\\ORG", intMedNo);

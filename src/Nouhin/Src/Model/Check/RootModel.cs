@@ -223,7 +223,7 @@ namespace Nouhin.Src.Model.Check
                 if (!boolContentsCode)
                 {
                     string ecdOutPut;
-                    ecdOutPut = ComUtil.SetPathEcd14(2, "INDEX_D.XML", "1");
+                    ecdOutPut = ComUtil.SetPathEcd14(Constant.SearchKindFile, "INDEX_D.XML", "1");
                     ComUtil.ErrOutPut(intMedNo, "INDEX_D.XML", ecdOutPut + "3123");
                 }
 
@@ -244,14 +244,14 @@ namespace Nouhin.Src.Model.Check
                 if (!boolCityCode)
                 {
                     string ecdOutPut;
-                    ecdOutPut = ComUtil.SetPathEcd14(2, "INDEX_D.XML", "1");
+                    ecdOutPut = ComUtil.SetPathEcd14(Constant.SearchKindFile, "INDEX_D.XML", "1");
                     ComUtil.ErrOutPut(intMedNo, "INDEX_D.XML", ecdOutPut + "3124");
                 }
                 bool boolJush1 = XmlUtil.CheckAtLeastOneNoneEmptyTextNode(XmlUtil.vntDoc, "住所情報", "住所");
                 if (!boolJush1)
                 {
                     string ecdOutPut;
-                    ecdOutPut = ComUtil.SetPathEcd14(2, "INDEX_D.XML", "1");
+                    ecdOutPut = ComUtil.SetPathEcd14(Constant.SearchKindFile, "INDEX_D.XML", "1");
                     ComUtil.ErrOutPut(intMedNo, "INDEX_D.XML", ecdOutPut + "3125");
                 }
 
@@ -259,11 +259,11 @@ namespace Nouhin.Src.Model.Check
                 bool boolChakushu = CheckUtil.ItemCheck(XmlUtil.vntDoc, intMedNo, "INDEX_D.XML", "履行期間-着手", false, "ckHan", 0, 10, "x1,x1,x1,x1,s-,x1,x1,s-,x1,x1", "「yyyy-mm-dd」形式", "");
                 if (boolChakushu)
                 {
-                    string[] str1 = XmlUtil.GetElement(XmlUtil.vntDoc, "履行期間-着手");
-                    if (str1[0] != BaseProperty.templateProperty.Chakushu)
+                    string[] strChakushu = XmlUtil.GetElement(XmlUtil.vntDoc, "履行期間-着手");
+                    if (strChakushu[0] != BaseProperty.templateProperty.Chakushu)
                     {
                         string ecdOutPut;
-                        ecdOutPut = ComUtil.SetPathEcd14(2, "INDEX_D.XML", "1");
+                        ecdOutPut = ComUtil.SetPathEcd14(Constant.SearchKindFile, "INDEX_D.XML", "1");
                         ComUtil.ErrOutPut(intMedNo, "INDEX_D.XML", ecdOutPut + "3126");
                     }
                 }
@@ -272,11 +272,11 @@ namespace Nouhin.Src.Model.Check
                 bool boolKanryo = CheckUtil.ItemCheck(XmlUtil.vntDoc, intMedNo, "INDEX_D.XML", "履行期間-完了", false, "ckHan", 0, 10, "x1,x1,x1,x1,s-,x1,x1,s-,x1,x1", "「yyyy-mm-dd」形式", "");
                 if (boolKanryo)
                 {
-                    string[] str1 = XmlUtil.GetElement(XmlUtil.vntDoc, "履行期間-完了");
-                    if (str1[0] != BaseProperty.templateProperty.Kanryo)
+                    string[] strKanryo = XmlUtil.GetElement(XmlUtil.vntDoc, "履行期間-完了");
+                    if (strKanryo[0] != BaseProperty.templateProperty.Kanryo)
                     {
                         string ecdOutPut;
-                        ecdOutPut = ComUtil.SetPathEcd14(2, "INDEX_D.XML", "1");
+                        ecdOutPut = ComUtil.SetPathEcd14(Constant.SearchKindFile, "INDEX_D.XML", "1");
                         ComUtil.ErrOutPut(intMedNo, "INDEX_D.XML", ecdOutPut + "3127");
                     }
                 }
@@ -290,7 +290,7 @@ namespace Nouhin.Src.Model.Check
                     string[] strPatternSokuchi = { "00", "01", "99" };
                     if (!strPatternSokuchi.Contains(strSokuchi[0]))
                     {
-                        string ecdOutPut = ComUtil.SetPathEcd14(2, "INDEX_D.XML", "1");
+                        string ecdOutPut = ComUtil.SetPathEcd14(Constant.SearchKindFile, "INDEX_D.XML", "1");
                         ComUtil.ErrOutPut(intMedNo, "INDEX_D.XML", ecdOutPut + "3128");
                     }
                 }
@@ -318,7 +318,7 @@ namespace Nouhin.Src.Model.Check
                     {
                         if (!string.IsNullOrEmpty(strRight[i].Trim()) && !strPatternRight.Contains(strRight[i]))
                         {
-                            string ecdOutPut = ComUtil.SetPathEcd14(2, "INDEX_D.XML", "1");
+                            string ecdOutPut = ComUtil.SetPathEcd14(Constant.SearchKindFile, "INDEX_D.XML", "1");
                             ComUtil.ErrOutPut(intMedNo, "INDEX_D.XML", ecdOutPut + "3129");
                         }
                     }
@@ -389,14 +389,14 @@ namespace Nouhin.Src.Model.Check
                 if (!boolGyomuCode)
                 {
                     string ecdOutPut;
-                    ecdOutPut = ComUtil.SetPathEcd14(2, "INDEX_D.XML", "1");
+                    ecdOutPut = ComUtil.SetPathEcd14(Constant.SearchKindFile, "INDEX_D.XML", "1");
                     ComUtil.ErrOutPut(intMedNo, "INDEX_D.XML", ecdOutPut + "3130");
                 }
                 bool boolGyomuKey = XmlUtil.CheckAtLeastOneNoneEmptyTextNode(XmlUtil.vntDoc, "業務情報", "業務キーワード");
                 if (!boolGyomuKey)
                 {
                     string ecdOutPut;
-                    ecdOutPut = ComUtil.SetPathEcd14(2, "INDEX_D.XML", "1");
+                    ecdOutPut = ComUtil.SetPathEcd14(Constant.SearchKindFile, "INDEX_D.XML", "1");
                     ComUtil.ErrOutPut(intMedNo, "INDEX_D.XML", ecdOutPut + "3131");
                 }
 

@@ -683,7 +683,7 @@ namespace Nouhin.Src.Model.Check
                     if (!XmlUtil.IsDtd(strSurveySubPath + @"\", "SURV_KTN.XML", "SURV_D02.DTD"))
                     {
                         // 「（SURVEY/KITEN/SURV_KTN.XML）の書式が間違っています」（3010）を出力して次へ
-                        string strECD14 = ComUtil.SetPathEcd14(2, "SURVEY/KITEN/SURV_KTN.XML", "0");
+                        string strECD14 = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/KITEN/SURV_KTN.XML", "0");
                         if (!string.IsNullOrEmpty(XmlUtil.strMsg))
                         {
                             ComUtil.OutPut(intMedNo, "SURVEY/KITEN/SURV_KTN.XML", "XML構文",
@@ -703,7 +703,7 @@ namespace Nouhin.Src.Model.Check
                     if (!XmlUtil.IsDtd(strSurveySubPath + @"\", "SURV_SJN.XML", "SURV_D02.DTD"))
                     {
                         // 「（SURVEY/SUIJUN/SURV_SJN.XML）の書式が間違っています」（3010）を出力して次へ
-                        string strECD14 = ComUtil.SetPathEcd14(2, "SURVEY/SUIJUN/SURV_SJN.XML", "0");
+                        string strECD14 = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/SUIJUN/SURV_SJN.XML", "0");
                         if (!string.IsNullOrEmpty(XmlUtil.strMsg))
                         {
                             ComUtil.OutPut(intMedNo, "SURVEY/SUIJUN/SURV_SJN.XML", "XML構文",
@@ -724,7 +724,7 @@ namespace Nouhin.Src.Model.Check
                     if (!XmlUtil.IsDtd(strSurveySubPath + @"\", "SURV_CHI.XML", "SURV_D02.DTD"))
                     {
                         // 「（SURVEY/CHIKEI/SURV_CHI.XML）の書式が間違っています」（3010）を出力して次へ
-                        string strECD14 = ComUtil.SetPathEcd14(2, "SURVEY/CHIKEI/SURV_CHI.XML", "0");
+                        string strECD14 = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/CHIKEI/SURV_CHI.XML", "0");
                         if (!string.IsNullOrEmpty(XmlUtil.strMsg))
                         {
                             ComUtil.OutPut(intMedNo, "SURVEY/CHIKEI/SURV_CHI.XML", "XML構文",
@@ -745,7 +745,7 @@ namespace Nouhin.Src.Model.Check
                     if (!XmlUtil.IsDtd(strSurveySubPath + @"\", "SURV_RSN.XML", "SURV_D02.DTD"))
                     {
                         // 「（SURVEY/ROSEN/SURV_RSN.XML）の書式が間違っています」（3010）を出力して次へ
-                        string strECD14 = ComUtil.SetPathEcd14(2, "SURVEY/ROSEN/SURV_RSN.XML", "0");
+                        string strECD14 = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/ROSEN/SURV_RSN.XML", "0");
                         if (!string.IsNullOrEmpty(XmlUtil.strMsg))
                         {
                             ComUtil.OutPut(intMedNo, "SURVEY/ROSEN/SURV_RSN.XML", "XML構文",
@@ -766,7 +766,7 @@ namespace Nouhin.Src.Model.Check
                     if (!XmlUtil.IsDtd(strSurveySubPath + @"\", "SURV_KSN.XML", "SURV_D02.DTD"))
                     {
                         // 「（SURVEY/KASEN/SURV_KSN.XML）の書式が間違っています」（3010）を出力して次へ
-                        string strECD14 = ComUtil.SetPathEcd14(2, "SURVEY/KASEN/SURV_KSN.XML", "0");
+                        string strECD14 = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/KASEN/SURV_KSN.XML", "0");
                         if (!string.IsNullOrEmpty(XmlUtil.strMsg))
                         {
                             ComUtil.OutPut(intMedNo, "SURVEY/KASEN/SURV_KSN.XML", "XML構文",
@@ -787,7 +787,7 @@ namespace Nouhin.Src.Model.Check
                     if (!XmlUtil.IsDtd(strSurveySubPath + @"\", "SURV_YCH.XML", "SURV_D02.DTD"))
                     {
                         // 「（SURVEY/YOUCHI/SURV_YCH.XML）の書式が間違っています」（3010）を出力して次へ
-                        string strECD14 = ComUtil.SetPathEcd14(2, "SURVEY/YOUCHI/SURV_YCH.XML", "0");
+                        string strECD14 = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/YOUCHI/SURV_YCH.XML", "0");
                         if (!string.IsNullOrEmpty(XmlUtil.strMsg))
                         {
                             ComUtil.OutPut(intMedNo, "SURVEY/YOUCHI/SURV_YCH.XML", "XML構文",

@@ -358,19 +358,19 @@ namespace Nouhin.Src.Model.Check
             logger.Info("END");
         }
 
-        public void SurveySuijunDataFolderCheck(string strSurveyKitenDataPath, int intMedNo)
+        public void SurveySuijunDataFolderCheck(string strSurveySuijunDataPath, int intMedNo)
         {
             logger.Info("START");
 
             try
             {
                 // 対象フォルダを取得
-                string[] checkFolders = ComUtil.GetFolder(strSurveyKitenDataPath);
+                string[] checkFolders = ComUtil.GetFolder(strSurveySuijunDataPath);
 
                 for (int i = 0; i < checkFolders.Length; i++)
                 {
                     // SURVEY\SUIJUN\DATAフォルダのSUBフォルダチェックを実行する
-                    SurveySuijunDataSubCheck(strSurveyKitenDataPath + @"\" + checkFolders[i],
+                    SurveySuijunDataSubCheck(strSurveySuijunDataPath + @"\" + checkFolders[i],
                             intMedNo);
 
                     if (BaseProperty.subSubFolderDuplicateCheckList.IndexOf(
@@ -409,7 +409,7 @@ namespace Nouhin.Src.Model.Check
             catch (Exception e)
             {
                 logger.Error(@"SURVEY\SUIJUN\DATAフォルダのフォルダのチェックでエラーが発生しました。", e);
-                logger.Error("チェック対象フォルダパス：" + strSurveyKitenDataPath);
+                logger.Error("チェック対象フォルダパス：" + strSurveySuijunDataPath);
                 logger.Error("メディア番号：" + intMedNo);
                 throw;
             }
@@ -454,22 +454,22 @@ namespace Nouhin.Src.Model.Check
             logger.Info("END");
         }
 
-        public void SurveySuijunOthersCheck(string strSurveyKitenOthersPath, int intMedNo)
+        public void SurveySuijunOthersCheck(string strSurveySuijunOthersPath, int intMedNo)
         {
             logger.Info("START");
 
             try
             {
                 //SurveySuijunフォルダのOTHRSフォルダのファイルチェック
-                SurveySuijunOthersFileCheck(strSurveyKitenOthersPath, intMedNo);
+                SurveySuijunOthersFileCheck(strSurveySuijunOthersPath, intMedNo);
 
                 //SurveySuijunフォルダのOTHRSフォルダのフォルダチェック
-                SurveySuijunOthersFolderCheck(strSurveyKitenOthersPath, intMedNo);
+                SurveySuijunOthersFolderCheck(strSurveySuijunOthersPath, intMedNo);
             }
             catch (Exception e)
             {
                 logger.Error(@"SURVEY\SUIJUN\OTHRSフォルダのチェックでエラーが発生しました。", e);
-                logger.Error("チェック対象フォルダパス：" + strSurveyKitenOthersPath);
+                logger.Error("チェック対象フォルダパス：" + strSurveySuijunOthersPath);
                 logger.Error("メディア番号：" + intMedNo);
                 throw;
             }
@@ -694,22 +694,22 @@ namespace Nouhin.Src.Model.Check
             logger.Info("END");
         }
 
-        public void SurveyChikeiWorkCheck(string strSurveySuijunWorkPath, int intMedNo)
+        public void SurveyChikeiWorkCheck(string strSurveyChikeiWorkPath, int intMedNo)
         {
             logger.Info("START");
 
             try
             {
                 //SurveyChikeiフォルダのWORKフォルダのファイルチェック
-                SurveyChikeiWorkFileCheck(strSurveySuijunWorkPath, intMedNo);
+                SurveyChikeiWorkFileCheck(strSurveyChikeiWorkPath, intMedNo);
 
                 //SurveyChikeiフォルダのWORKフォルダのフォルダチェック
-                SurveyChikeiWorkFolderCheck(strSurveySuijunWorkPath, intMedNo);
+                SurveyChikeiWorkFolderCheck(strSurveyChikeiWorkPath, intMedNo);
             }
             catch (Exception e)
             {
                 logger.Error(@"SURVEY\CHIKEI\WORKフォルダのチェックでエラーが発生しました。", e);
-                logger.Error("チェック対象フォルダパス：" + strSurveySuijunWorkPath);
+                logger.Error("チェック対象フォルダパス：" + strSurveyChikeiWorkPath);
                 logger.Error("メディア番号：" + intMedNo);
                 throw;
             }
@@ -848,22 +848,22 @@ namespace Nouhin.Src.Model.Check
             logger.Info("END");
         }
 
-        public void SurveyChikeiDataCheck(string strSurveySuijunDataPath, int intMedNo)
+        public void SurveyChikeiDataCheck(string strSurveyChikeiDataPath, int intMedNo)
         {
             logger.Info("START");
 
             try
             {
                 //SurveyChikeiフォルダのDATAフォルダのファイルチェック
-                SurveyChikeiDataFileCheck(strSurveySuijunDataPath, intMedNo);
+                SurveyChikeiDataFileCheck(strSurveyChikeiDataPath, intMedNo);
 
                 //SurveyChikeiフォルダのDATAフォルダのフォルダチェック
-                SurveyChikeiDataFolderCheck(strSurveySuijunDataPath, intMedNo);
+                SurveyChikeiDataFolderCheck(strSurveyChikeiDataPath, intMedNo);
             }
             catch (Exception e)
             {
                 logger.Error(@"SURVEY\CHIKEI\DATAフォルダのチェックでエラーが発生しました。", e);
-                logger.Error("チェック対象フォルダパス：" + strSurveySuijunDataPath);
+                logger.Error("チェック対象フォルダパス：" + strSurveyChikeiDataPath);
                 logger.Error("メディア番号：" + intMedNo);
                 throw;
             }

@@ -128,7 +128,7 @@ namespace Nouhin.Src.Model.Check
                 // XML構文チェック
                 if (XmlUtil.IsDtd(strSurveyPath + "\\", "SURVEY.XML", "SURVEY02.DTD") == false)
                 {
-                    string strPostECD = ComUtil.SetPathEcd14(2, "SURVEY/SURVEY.XML", "0");
+                    string strPostECD = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/SURVEY.XML", "0");
                     if (!string.IsNullOrEmpty(XmlUtil.strMsg))
                     {
                         ComUtil.OutPut(intMedNo, "SURVEY/SURVEY.XML", "XML構文", XmlUtil.strMsg, "　", Constant.MsgErrXmlPS, 2);
@@ -280,7 +280,7 @@ namespace Nouhin.Src.Model.Check
                     {
                         if (!SokuryoKirokuFolderNameCheck(aryStrValue[0]))
                         {
-                            string strPostECD = ComUtil.SetPathEcd14(2, "SURVEY/SURVEY.XML", "1");
+                            string strPostECD = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/SURVEY.XML", "1");
                             ComUtil.ErrOutPut(intMedNo, "SURVEY/SURVEY.XML", strPostECD + "3192", aryStrValue[0]);
                         }
                     }
@@ -298,7 +298,7 @@ namespace Nouhin.Src.Model.Check
                     {
                         if (!SokuryoSeikaFolderNameCheck(aryStrValue[0]))
                         {
-                            string strPostECD = ComUtil.SetPathEcd14(2, "SURVEY/SURVEY.XML", "1");
+                            string strPostECD = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/SURVEY.XML", "1");
                             ComUtil.ErrOutPut(intMedNo, "SURVEY/SURVEY.XML", strPostECD + "3193", aryStrValue[0]);
                         }
                     }
@@ -316,7 +316,7 @@ namespace Nouhin.Src.Model.Check
                     {
                         if (!SokuryoSonotaFolderNameCheck(aryStrValue[0]))
                         {
-                            string strPostECD = ComUtil.SetPathEcd14(2, "SURVEY/SURVEY.XML", "1");
+                            string strPostECD = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/SURVEY.XML", "1");
                             ComUtil.ErrOutPut(intMedNo, "SURVEY/SURVEY.XML", strPostECD + "3194", aryStrValue[0]);
                         }
                     }
@@ -341,7 +341,7 @@ namespace Nouhin.Src.Model.Check
                     {
                         if (!aryMesSections.Contains(aryStrValue[0]))
                         {
-                            string strPostECD = ComUtil.SetPathEcd14(2, "SURVEY/SURVEY.XML", "1");
+                            string strPostECD = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/SURVEY.XML", "1");
                             ComUtil.ErrOutPut(intMedNo, "SURVEY/SURVEY.XML", strPostECD + "3195");
                         }
                     }
@@ -364,7 +364,7 @@ namespace Nouhin.Src.Model.Check
                         && intResCD != Constant.SGGroup2Selected
                         && intResCD != Constant.SGBothSelected)
                     {
-                        string strPostECD = ComUtil.SetPathEcd14(2, "SURVEY/SURVEY.XML", "1");
+                        string strPostECD = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/SURVEY.XML", "1");
                         ComUtil.ErrOutPut(intMedNo, "SURVEY/SURVEY.XML", strPostECD + "3196");
                     }
                 }
@@ -388,7 +388,7 @@ namespace Nouhin.Src.Model.Check
                                 && !"1".Equals(aryStrValue[0])
                                 && !"2".Equals(aryStrValue[0]))
                             {
-                                string strPostECD = ComUtil.SetPathEcd14(2, "SURVEY/SURVEY.XML", "1");
+                                string strPostECD = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/SURVEY.XML", "1");
                                 ComUtil.ErrOutPut(intMedNo, "SURVEY/SURVEY.XML", strPostECD + "3197");
                             }
                         }
@@ -417,7 +417,7 @@ namespace Nouhin.Src.Model.Check
                                 && !"1".Equals(aryStrValue[0])
                                 && !"2".Equals(aryStrValue[0]))
                             {
-                                string strPostECD = ComUtil.SetPathEcd14(2, "SURVEY/SURVEY.XML", "1");
+                                string strPostECD = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/SURVEY.XML", "1");
                                 ComUtil.ErrOutPut(intMedNo, "SURVEY/SURVEY.XML", strPostECD + "3198");
                             }
                         }
@@ -443,7 +443,7 @@ namespace Nouhin.Src.Model.Check
                                 && !"1".Equals(aryStrValue[0])
                                 && !"2".Equals(aryStrValue[0]))
                             {
-                                string strPostECD = ComUtil.SetPathEcd14(2, "SURVEY/SURVEY.XML", "1");
+                                string strPostECD = ComUtil.SetPathEcd14(Constant.SearchKindFile, "SURVEY/SURVEY.XML", "1");
                                 ComUtil.ErrOutPut(intMedNo, "SURVEY/SURVEY.XML", strPostECD + "3199");
                             }
                         }
