@@ -22,7 +22,7 @@ namespace Nouhin
         [STAThread]
         static void Main()
         {
-            ILog logger = LogManager.GetLogger("DebugLogAppender");
+            ILog logger = LogManager.GetLogger(Constant.DebugLog);
 
             //アプリケーションで捕えていない例外
             System.Windows.Forms.Application.ThreadException +=
@@ -101,7 +101,7 @@ namespace Nouhin
                 MessageBoxButtons.OK,
                 MessageBoxIcon.Exclamation);
 
-            ILog logger = LogManager.GetLogger("DebugLogAppender");
+            ILog logger = LogManager.GetLogger(Constant.DebugLog);
 
             DeleteKeyFiles();
 
@@ -122,7 +122,7 @@ namespace Nouhin
         /// </summary>
         public static void DeleteKeyFiles()
         {
-            ILog logger = LogManager.GetLogger("DebugLogAppender");
+            ILog logger = LogManager.GetLogger(Constant.DebugLog);
             logger.Info("START");
 
             string folderPath = Environment.GetEnvironmentVariable(Constant.EnvPathTemp) + Constant.KeyFolderPath;

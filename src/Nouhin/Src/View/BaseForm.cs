@@ -114,14 +114,14 @@ namespace Nouhin.Src.View
         }
 
         /// <summary>
-        /// ウィンドウ 購入ボタン押下時のフォルダチェック
+        /// チェック対象フォルダの存在チェック（再開時、04A画面の次へ）
         /// </summary>
         /// <returns>フォルダの存在確認</returns>
         public bool FolderCheck()
         {
             logger.Info("START");
 
-            //ウィンドウ 購入処理チェック
+            //フォルダチェック結果
             var rtnFlg = true;
 
             try

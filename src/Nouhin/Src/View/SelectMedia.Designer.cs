@@ -27,7 +27,7 @@ namespace Nouhin.Src.View
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelectMedia));
             this.picMediaKigo = new System.Windows.Forms.PictureBox();
             this.lblMediaSetsumei = new System.Windows.Forms.Label();
-            this.lblMedediaBasho = new System.Windows.Forms.Label();
+            this.lblMediaBasho = new System.Windows.Forms.Label();
             this.txtMediaPath = new System.Windows.Forms.TextBox();
             this.btnSansho = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
@@ -46,10 +46,10 @@ namespace Nouhin.Src.View
             resources.ApplyResources(this.lblMediaSetsumei, "lblMediaSetsumei");
             this.lblMediaSetsumei.Name = "lblMediaSetsumei";
             // 
-            // lblMedediaBasho
+            // lblMediaBasho
             // 
-            resources.ApplyResources(this.lblMedediaBasho, "lblMedediaBasho");
-            this.lblMedediaBasho.Name = "lblMedediaBasho";
+            resources.ApplyResources(this.lblMediaBasho, "lblMediaBasho");
+            this.lblMediaBasho.Name = "lblMediaBasho";
             // 
             // txtMediaPath
             // 
@@ -85,7 +85,7 @@ namespace Nouhin.Src.View
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnSansho);
             this.Controls.Add(this.txtMediaPath);
-            this.Controls.Add(this.lblMedediaBasho);
+            this.Controls.Add(this.lblMediaBasho);
             this.Controls.Add(this.lblMediaSetsumei);
             this.Controls.Add(this.picMediaKigo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -102,7 +102,7 @@ namespace Nouhin.Src.View
 
         private System.Windows.Forms.PictureBox picMediaKigo;
         private System.Windows.Forms.Label lblMediaSetsumei;
-        private System.Windows.Forms.Label lblMedediaBasho;
+        private System.Windows.Forms.Label lblMediaBasho;
         private System.Windows.Forms.TextBox txtMediaPath;
         private System.Windows.Forms.Button btnSansho;
         private System.Windows.Forms.Button btnOK;

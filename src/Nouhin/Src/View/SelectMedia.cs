@@ -54,10 +54,10 @@ namespace Nouhin.Src.View
                 }
 
                 lblMediaSetsumei.Text = MediaStruct.MediaCount.ToString() + "枚目を設定してください。";
-                lblMedediaBasho.Text = MediaStruct.MediaCount.ToString() + "枚目のメディアの場所。";
+                lblMediaBasho.Text = MediaStruct.MediaCount.ToString() + "枚目のメディアの場所。";
 
                 // フォルダパス設定
-                txtMediaPath.Text = MediaStruct.LastFolderPath.ToString();
+                txtMediaPath.Text = MediaStruct.LastFolderPath;
             }
             catch (Exception ex)
             {

@@ -549,7 +549,7 @@ namespace Nouhin.Src.View
                     return;
                 }
 
-                List<TourokuCombProperty> arrayCombPropery = new List<TourokuCombProperty>();
+                List<TourokuCombProperty> arrayCombProperty = new List<TourokuCombProperty>();
 
                 // 枝番あり、コードが空白以外の場合
                 string subNo = "";
@@ -569,24 +569,24 @@ namespace Nouhin.Src.View
 
                 string combShiboriKey = argTourokudefProperty.TypeNo + "_" + subNo;
 
-                string shiboriTyperNo = "";
+                string shiboriTypeNo = "";
                 if (combShiboriMap.ContainsKey(combShiboriKey) && "".Equals(argTourokudefProperty.DispCategoryName))
                 {
                     // コンボボックス絞り込みキーが存在し、枝番位置の場合
-                    shiboriTyperNo = combShiboriMap[combShiboriKey];
+                    shiboriTypeNo = combShiboriMap[combShiboriKey];
                 }
                 else
                 {
                     // コンボボックス絞り込まない場合
-                    shiboriTyperNo = argTourokudefProperty.TypeNo;
+                    shiboriTypeNo = argTourokudefProperty.TypeNo;
                 }
 
                 foreach (TourokuCombProperty prop in arrayTourokuCombProperty)
                 {
                     // アイテムのタイプ番号とプロパティのタイプ番号が同じ場合、セット
-                    if (shiboriTyperNo.Equals(prop.TypeNo))
+                    if (shiboriTypeNo.Equals(prop.TypeNo))
                     {
-                        arrayCombPropery.Add(prop);
+                        arrayCombProperty.Add(prop);
                     }
                 }
 
@@ -605,7 +605,7 @@ namespace Nouhin.Src.View
                 ((DataGridViewComboBoxCell)dgvTorokuHyo.Rows[argRow].Cells[argCell]).DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
 
                 // コンボボックスの作成
-                foreach (TourokuCombProperty prop in arrayCombPropery)
+                foreach (TourokuCombProperty prop in arrayCombProperty)
                 {
                     TourokuCombProperty combProperty = new TourokuCombProperty();
 
@@ -1120,28 +1120,28 @@ namespace Nouhin.Src.View
             try
             {
                 // 必須チェック
-                bool reslt = CheckRequired();
+                bool result = CheckRequired();
 
                 // 必須チェックエラー
-                if (!reslt)
+                if (!result)
                 {
                     return;
                 }
 
                 // 文字数・文字種チェック
-                reslt = CheckNumType();
+                result = CheckNumType();
 
                 // 文字数・文字種チェックエラー
-                if (!reslt)
+                if (!result)
                 {
                     return;
                 }
 
                 // 相関チェック
-                reslt = this.CheckCorrelation();
+                result = this.CheckCorrelation();
 
                 // 相関チェックエラー
-                if (!reslt)
+                if (!result)
                 {
                     return;
                 }
@@ -1199,28 +1199,28 @@ namespace Nouhin.Src.View
             try
             {
                 // 必須チェック
-                bool reslt = CheckRequired();
+                bool result = CheckRequired();
 
                 // 必須チェックエラー
-                if (!reslt)
+                if (!result)
                 {
                     return;
                 }
 
                 // 文字数・文字種チェック
-                reslt = CheckNumType();
+                result = CheckNumType();
 
                 // 文字数・文字種チェックエラー
-                if (!reslt)
+                if (!result)
                 {
                     return;
                 }
 
                 // 相関チェック
-                reslt = CheckCorrelation();
+                result = CheckCorrelation();
 
                 // 相関チェックエラー
-                if (!reslt)
+                if (!result)
                 {
                     return;
                 }
@@ -1267,7 +1267,7 @@ namespace Nouhin.Src.View
                         continue;
                     }
 
-                    string katomokuDispCategoryName = arrayTorokudefProperty[i].DispCategoryName;
+                    string dispCategoryName = arrayTorokudefProperty[i].DispCategoryName;
 
                     string value = dgvTorokuHyo.Rows[i].Cells[1].Value.ToString();
                     if (!string.IsNullOrEmpty(arrayTorokudefProperty[i].Required))
@@ -1305,7 +1305,7 @@ namespace Nouhin.Src.View
                                     dgvTorokuHyo.CurrentCell = dgvTorokuHyo.Rows[termsRowIndex].Cells[1];
 
                                     //エラーメッセージ
-                                    MessageBox.Show(MessageUtil.GetMessage(MessageId.Msg0047, katomokuDispCategoryName.Trim(), arrayTorokudefProperty[termsRowIndex].DispCategoryName.Trim()), Constant.MsgBoxTitleTourokuError, MessageBoxButtons.OK);
+                                    MessageBox.Show(MessageUtil.GetMessage(MessageId.Msg0047, dispCategoryName.Trim(), arrayTorokudefProperty[termsRowIndex].DispCategoryName.Trim()), Constant.MsgBoxTitleTourokuError, MessageBoxButtons.OK);
                                     return false;
                                 }
                             }
@@ -1323,9 +1323,9 @@ namespace Nouhin.Src.View
                                 }
                             }
 
-                            string termsVlaue = dgvTorokuHyo.Rows[termsRowIndex].Cells[1].Value.ToString();
+                            string termsValue = dgvTorokuHyo.Rows[termsRowIndex].Cells[1].Value.ToString();
 
-                            if (termsRowIndex != 0 && (arrayRequired[2].Equals(termsVlaue) || arrayRequired[3].Equals(termsVlaue)))
+                            if (termsRowIndex != 0 && (arrayRequired[2].Equals(termsValue) || arrayRequired[3].Equals(termsValue)))
                             {
                                 if (string.IsNullOrEmpty(value))
                                 {
@@ -1361,7 +1361,7 @@ namespace Nouhin.Src.View
                                         dgvTorokuHyo.CurrentCell = dgvTorokuHyo.Rows[termsRowIndex].Cells[1];
 
                                         //エラーメッセージ
-                                        MessageBox.Show(MessageUtil.GetMessage(MessageId.Msg0046, katomokuDispCategoryName.Trim()), Constant.MsgBoxTitleTourokuError, MessageBoxButtons.OK);
+                                        MessageBox.Show(MessageUtil.GetMessage(MessageId.Msg0046, dispCategoryName.Trim()), Constant.MsgBoxTitleTourokuError, MessageBoxButtons.OK);
                                         return false;
                                     }
 
@@ -1410,7 +1410,7 @@ namespace Nouhin.Src.View
                         continue;
                     }
 
-                    string katomokuDispCategoryName = arrayTorokudefProperty[i].DispCategoryName;
+                    string dispCategoryName = arrayTorokudefProperty[i].DispCategoryName;
 
                     string inputTerms = arrayTorokudefProperty[i].InputTerms;
 
@@ -1427,7 +1427,7 @@ namespace Nouhin.Src.View
                         {
                             logger.Error("入力条件が不正です。");
                             logger.Error("行番号：" + i.ToString());
-                            logger.Error("カテゴリー：" + katomokuDispCategoryName);
+                            logger.Error("カテゴリー：" + dispCategoryName);
                             logger.Error("入力条件：" + inputTerms);
                             ExitApp("Exception");
                         }
@@ -1526,7 +1526,7 @@ namespace Nouhin.Src.View
                         continue;
                     }
 
-                    string katomokuDispCategoryName = arrayTorokudefProperty[i].DispCategoryName;
+                    string dispCategoryName = arrayTorokudefProperty[i].DispCategoryName;
 
                     string which = arrayTorokudefProperty[i].Which;
 
@@ -1551,7 +1551,7 @@ namespace Nouhin.Src.View
                         if (string.IsNullOrEmpty(value) && correlationRowIndex != 0 && string.IsNullOrEmpty(dgvTorokuHyo.Rows[correlationRowIndex].Cells[1].Value.ToString()))
                         {
                             dgvTorokuHyo.CurrentCell = dgvTorokuHyo.Rows[i].Cells[1];
-                            MessageBox.Show(MessageUtil.GetMessage(MessageId.Msg0057, katomokuDispCategoryName.Trim(), arrayTorokudefProperty[correlationRowIndex].DispCategoryName.Trim()), Constant.MsgBoxTitleTourokuError, MessageBoxButtons.OK);
+                            MessageBox.Show(MessageUtil.GetMessage(MessageId.Msg0057, dispCategoryName.Trim(), arrayTorokudefProperty[correlationRowIndex].DispCategoryName.Trim()), Constant.MsgBoxTitleTourokuError, MessageBoxButtons.OK);
                             return false;
                         }
 
@@ -1559,7 +1559,7 @@ namespace Nouhin.Src.View
                         if (!string.IsNullOrEmpty(value) && correlationRowIndex != 0 && !string.IsNullOrEmpty(dgvTorokuHyo.Rows[correlationRowIndex].Cells[1].Value.ToString()))
                         {
                             dgvTorokuHyo.CurrentCell = dgvTorokuHyo.Rows[correlationRowIndex].Cells[1];
-                            MessageBox.Show(MessageUtil.GetMessage(MessageId.Msg0048, katomokuDispCategoryName.Trim(), arrayTorokudefProperty[correlationRowIndex].DispCategoryName.Trim()), Constant.MsgBoxTitleTourokuError, MessageBoxButtons.OK);
+                            MessageBox.Show(MessageUtil.GetMessage(MessageId.Msg0048, dispCategoryName.Trim(), arrayTorokudefProperty[correlationRowIndex].DispCategoryName.Trim()), Constant.MsgBoxTitleTourokuError, MessageBoxButtons.OK);
                             return false;
                         }
                     }

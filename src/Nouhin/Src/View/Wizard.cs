@@ -207,7 +207,7 @@ namespace Nouhin.Src.View
                         try
                         {
                             // ポップアップ元の生成元フォーム指定
-                            wizard06A.Owner = (Main)Owner;
+                            wizard06A.Owner = Owner;
                             wizard06A.ShowDialog();
 
                             // 画面戻り値コードを制御する。

@@ -35,7 +35,7 @@ namespace Nouhin.Src.View
                 // 再開画面の保存
                 BaseProperty.wizardProperty.REStart = Constant.FormIdWizard04A;
                 RefreshWizardFile();
-                lstFolder.Items.AddRange(BaseProperty.wizardProperty.Folder.Select((folder, i) => (object)((i + 1) + "枚目：" + folder)).ToArray());
+                lstFolder.Items.AddRange(BaseProperty.wizardProperty.Folder.Select((folder, i) => (i + 1) + "枚目：" + folder).ToArray());
             }
             catch (Exception ex)
             {
