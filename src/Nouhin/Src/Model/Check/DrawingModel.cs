@@ -241,26 +241,26 @@ namespace Nouhin.Src.Model.Check {
                 }
 
                 // 作成者名
-                string[] version = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/作成者名" );
-                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "作成者名", version, false, "ckReg", 0, 64 );
+                string[] elementValue = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/作成者名" );
+                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "作成者名", elementValue, false, "ckReg", 0, 64 );
 
-                version = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/図面ファイル作成ソフトウェア名" );
-                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "図面ファイル作成ソフトウェア名", version, false, "ckReg", 0, 128 );
+                elementValue = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/図面ファイル作成ソフトウェア名" );
+                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "図面ファイル作成ソフトウェア名", elementValue, false, "ckReg", 0, 128 );
 
-                version = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/縮尺" );
-                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "縮尺", version, false, "ckHan", 0, 16 );
+                elementValue = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/縮尺" );
+                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "縮尺", elementValue, false, "ckHan", 0, 16 );
 
-                version = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/図面番号" );
-                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "図面番号", version, false, "ckDigit", 0, 3 );
-                version = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/対象工種-数値" );
-                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "対象工種-数値", version, false, "ckDigit", 3, 3 );
-                version = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/追加図面種類/追加図面種類-略語" );
-                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "追加図面種類-略語", version, true, "ckLHan", 2, 2 );
-                version = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/追加図面種類/追加図面種類-概要" );
-                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "追加図面種類-概要", version, true, "ckReg", 0, 254 );
+                elementValue = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/図面番号" );
+                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "図面番号", elementValue, false, "ckDigit", 0, 3 );
+                elementValue = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/対象工種-数値" );
+                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "対象工種-数値", elementValue, false, "ckDigit", 3, 3 );
+                elementValue = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/追加図面種類/追加図面種類-略語" );
+                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "追加図面種類-略語", elementValue, true, "ckLHan", 2, 2 );
+                elementValue = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/追加図面種類/追加図面種類-概要" );
+                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "追加図面種類-概要", elementValue, true, "ckReg", 0, 254 );
 
-                version = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/格納サブフォルダ" );// ｻﾌﾞﾌｫﾙﾀﾞ
-                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "格納サブフォルダ", version, true, "ckLHan", 0, 8 );
+                elementValue = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/格納サブフォルダ" );// ｻﾌﾞﾌｫﾙﾀﾞ
+                CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "格納サブフォルダ", elementValue, true, "ckLHan", 0, 8 );
 
 
                 //図面ﾌｧｲﾙをｾｯﾄする
@@ -268,21 +268,21 @@ namespace Nouhin.Src.Model.Check {
 
 
                 // ---図面情報＞基準点情報＞測地系
-                version = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/基準点情報/測地系" );
-                bool chk = CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "測地系", version, false, "ckDigit", 0, 2 );
+                elementValue = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/基準点情報/測地系" );
+                bool chk = CheckUtil.ElementCheck( zumenFileName, intMedNo, "DRAWING/DRAWING.XML", "測地系", elementValue, false, "ckDigit", 0, 2 );
                 if ( chk ) {
                     //測地系の値整合性ﾁｪｯｸ
                     this.CheckSokuchi( intMedNo );
                 }
                 // ---図面情報＞基準点情報＞緯度経度＞緯度
                 string[] emptyElementCheckList = new string[1];
-                List<XElement> ZumenJyoushuuListShuu = XmlUtil.GetElementsByTagName( XmlUtil.vntDoc, "図面情報" );
-                for ( int i = 0; i < ZumenJyoushuuListShuu.Count; i++ ) {
-                    string[] ZumenFilename = XmlUtil.SelectNodesValue( ZumenJyoushuuListShuu[i], "図面ファイル名" );
-                    string[] ItemidoListShuu = XmlUtil.SelectNodesValue( ZumenJyoushuuListShuu[i], "基準点情報/緯度経度" );
-                    Array.Resize( ref emptyElementCheckList, ( i == 0 ? 0 : emptyElementCheckList.Length ) + ItemidoListShuu.Length );
-                    for ( int j = 0; j < ItemidoListShuu.Length; j++ ) {
-                        emptyElementCheckList[ emptyElementCheckList.Length - ItemidoListShuu.Length + j ] = ZumenFilename[0];
+                List<XElement> zumenJohoList = XmlUtil.GetElementsByTagName( XmlUtil.vntDoc, "図面情報" );
+                for ( int i = 0; i < zumenJohoList.Count; i++ ) {
+                    string[] ZumenFilename = XmlUtil.SelectNodesValue( zumenJohoList[i], "図面ファイル名" );
+                    string[] itemValues = XmlUtil.SelectNodesValue( zumenJohoList[i], "基準点情報/緯度経度" );
+                    Array.Resize( ref emptyElementCheckList, ( i == 0 ? 0 : emptyElementCheckList.Length ) + itemValues.Length );
+                    for ( int j = 0; j < itemValues.Length; j++ ) {
+                        emptyElementCheckList[ emptyElementCheckList.Length - itemValues.Length + j ] = ZumenFilename[0];
                     }
                 }
                 string[] idoshyu = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/基準点情報/緯度経度/基準点情報緯度" );
@@ -293,22 +293,22 @@ namespace Nouhin.Src.Model.Check {
                 // ---図面情報＞基準点情報＞平面直角座標＞系番号
                 emptyElementCheckList = null;
                 emptyElementCheckList = new string[1];
-                for ( int i = 0; i < ZumenJyoushuuListShuu.Count; i++ ) {
-                    string[] ZumenFilename = XmlUtil.SelectNodesValue( ZumenJyoushuuListShuu[i], "図面ファイル名" );
-                    string[] ItemidoListShuu = XmlUtil.SelectNodesValue( ZumenJyoushuuListShuu[i], "基準点情報/平面直角座標" );
-                    Array.Resize( ref emptyElementCheckList, ( i == 0 ? 0 : emptyElementCheckList.Length ) + ItemidoListShuu.Length );
-                    for ( int j = 0; j < ItemidoListShuu.Length; j++ ) {
-                        emptyElementCheckList[ emptyElementCheckList.Length - ItemidoListShuu.Length + j ] = ZumenFilename[0];
+                for ( int i = 0; i < zumenJohoList.Count; i++ ) {
+                    string[] ZumenFilename = XmlUtil.SelectNodesValue( zumenJohoList[i], "図面ファイル名" );
+                    string[] itemValues = XmlUtil.SelectNodesValue( zumenJohoList[i], "基準点情報/平面直角座標" );
+                    Array.Resize( ref emptyElementCheckList, ( i == 0 ? 0 : emptyElementCheckList.Length ) + itemValues.Length );
+                    for ( int j = 0; j < itemValues.Length; j++ ) {
+                        emptyElementCheckList[ emptyElementCheckList.Length - itemValues.Length + j ] = ZumenFilename[0];
                     }
                 }
-                string[] KijyuntenSeihyousistyulistShuu = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/基準点情報/平面直角座標/基準点情報平面直角座標系番号" );
-                CheckUtil.ElementCheck( emptyElementCheckList, intMedNo, "DRAWING/DRAWING.XML", "基準点情報平面直角座標系番号", KijyuntenSeihyousistyulistShuu, true, "ckDigit", 0, 2 );
+                string[] heimenZahyouKeiNo = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/基準点情報/平面直角座標/基準点情報平面直角座標系番号" );
+                CheckUtil.ElementCheck( emptyElementCheckList, intMedNo, "DRAWING/DRAWING.XML", "基準点情報平面直角座標系番号", heimenZahyouKeiNo, true, "ckDigit", 0, 2 );
                 //---図面情報＞基準点情報＞平面直角座標＞X座標
-                string[] KijyuntenNYZahyou = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/基準点情報/平面直角座標/基準点情報平面直角座標X座標" );
-                CheckUtil.ElementCheck( emptyElementCheckList, intMedNo, "DRAWING/DRAWING.XML", "基準点情報平面直角座標X座標", KijyuntenNYZahyou, true, "ckHan", 0, 11 );
+                string[] heimenXZahyou = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/基準点情報/平面直角座標/基準点情報平面直角座標X座標" );
+                CheckUtil.ElementCheck( emptyElementCheckList, intMedNo, "DRAWING/DRAWING.XML", "基準点情報平面直角座標X座標", heimenXZahyou, true, "ckHan", 0, 11 );
                 //---図面情報＞基準点情報＞平面直角座標＞Y座標
-                string[] KijyuntenSYZahyou = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/基準点情報/平面直角座標/基準点情報平面直角座標Y座標" );
-                CheckUtil.ElementCheck( emptyElementCheckList, intMedNo, "DRAWING/DRAWING.XML", "基準点情報平面直角座標Y座標", KijyuntenSYZahyou, true, "ckHan", 0, 11 );
+                string[] heimenYZahyou = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/基準点情報/平面直角座標/基準点情報平面直角座標Y座標" );
+                CheckUtil.ElementCheck( emptyElementCheckList, intMedNo, "DRAWING/DRAWING.XML", "基準点情報平面直角座標Y座標", heimenYZahyou, true, "ckHan", 0, 11 );
 
                 //緯度経度と平面直角座標の排他入力ﾁｪｯｸ
                 this.CheckIdoKdoXorZahyo( intMedNo );
@@ -316,12 +316,12 @@ namespace Nouhin.Src.Model.Check {
                 // ---図面情報＞その他＞新規レイヤ＞新規レイヤ-略語
                 emptyElementCheckList = null;
                 emptyElementCheckList = new string[1];
-                for ( int i = 0; i < ZumenJyoushuuListShuu.Count; i++ ) {
-                    string[] ZumenFilename = XmlUtil.SelectNodesValue( ZumenJyoushuuListShuu[i], "図面ファイル名" );
-                    string[] ItemidoListShuu = XmlUtil.SelectNodesValue( ZumenJyoushuuListShuu[i], "その他/新規レイヤ" );
-                    Array.Resize( ref emptyElementCheckList, ( i == 0 ? 0 : emptyElementCheckList.Length ) + ItemidoListShuu.Length );
-                    for ( int j = 0; j < ItemidoListShuu.Length; j++ ) {
-                        emptyElementCheckList[ emptyElementCheckList.Length - ItemidoListShuu.Length + j ] = ZumenFilename[0];
+                for ( int i = 0; i < zumenJohoList.Count; i++ ) {
+                    string[] ZumenFilename = XmlUtil.SelectNodesValue( zumenJohoList[i], "図面ファイル名" );
+                    string[] itemValues = XmlUtil.SelectNodesValue( zumenJohoList[i], "その他/新規レイヤ" );
+                    Array.Resize( ref emptyElementCheckList, ( i == 0 ? 0 : emptyElementCheckList.Length ) + itemValues.Length );
+                    for ( int j = 0; j < itemValues.Length; j++ ) {
+                        emptyElementCheckList[ emptyElementCheckList.Length - itemValues.Length + j ] = ZumenFilename[0];
                     }
                 }
                 string[] sinkilayer = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/その他/新規レイヤ/新規レイヤ-略語" );
@@ -330,11 +330,11 @@ namespace Nouhin.Src.Model.Check {
                 CheckUtil.ElementCheck( emptyElementCheckList, intMedNo, "DRAWING/DRAWING.XML", "新規レイヤ-概要", sinkilayergaiyou, true, "ckReg", 0, 254 );
 
                 // ---図面情報＞その他＞受注者説明文
-                emptyElementCheckList = ZumenJyoushuuListShuu.SelectMany( zumen => XmlUtil.SelectNodesValue( zumen, "その他/受注者説明文" ).Select( text => XmlUtil.SelectNodesValue( zumen, "図面ファイル名" )[0] ) ).ToArray();
+                emptyElementCheckList = zumenJohoList.SelectMany( zumen => XmlUtil.SelectNodesValue( zumen, "その他/受注者説明文" ).Select( text => XmlUtil.SelectNodesValue( zumen, "図面ファイル名" )[0] ) ).ToArray();
                 string[] JyuutyuusetsumeiText = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/その他/受注者説明文" );
                 CheckUtil.ElementCheck( emptyElementCheckList, intMedNo, "DRAWING/DRAWING.XML", "受注者説明文", JyuutyuusetsumeiText, true, "ckReg", 0, 254 );
                 // ---図面情報＞その他＞発注者説明文
-                emptyElementCheckList = ZumenJyoushuuListShuu.SelectMany( zumen => XmlUtil.SelectNodesValue( zumen, "その他/発注者説明文" ).Select( text => XmlUtil.SelectNodesValue( zumen, "図面ファイル名" )[0] ) ).ToArray();
+                emptyElementCheckList = zumenJohoList.SelectMany( zumen => XmlUtil.SelectNodesValue( zumen, "その他/発注者説明文" ).Select( text => XmlUtil.SelectNodesValue( zumen, "図面ファイル名" )[0] ) ).ToArray();
                 string[] setsumeiText = XmlUtil.GetElement( XmlUtil.vntDoc, "図面情報/その他/発注者説明文" );
                 CheckUtil.ElementCheck( emptyElementCheckList, intMedNo, "DRAWING/DRAWING.XML", "発注者説明文", setsumeiText, true, "ckReg", 0, 254 );
 
