@@ -121,12 +121,12 @@ namespace Nouhin.Src.Model.Check
 		/// </summary>
 		/// <param name="strFolderPath">対象ﾌｫﾙﾀﾞﾊﾟｽ</param>
 		/// <param name="intMedNo">処理対象媒体番号</param>
-		/// <param name="strLocationPass">エラーﾛｹｰｼｮﾝﾊﾟｽ</param>
+		/// <param name="strLocationPath">エラーﾛｹｰｼｮﾝﾊﾟｽ</param>
 		/// <param name="strTagName">定義ファイルから取得するタグ名</param>
 		/// <param name="intLevel">定義ファイルから取得するレベルの番号</param>
 		/// <param name="strOptionBeforeTag">取得対象タグの前に必要なオプションタグ</param>
 		/// <param name="strOptionAfterTag">取得対象ﾀｸﾞの後に必要なオプションタグ</param>
-		public void CheckOnLevelOfFileAndFolder(string strFolderPath, int intMedNo, string strLocationPass,
+		public void CheckOnLevelOfFileAndFolder(string strFolderPath, int intMedNo, string strLocationPath,
 				string strTagName, int intLevel, string strOptionBeforeTag = "", string strOptionAfterTag = "")
 		{
 			logger.Info("START");
@@ -207,10 +207,10 @@ namespace Nouhin.Src.Model.Check
 						string strTmpFileName = ((XText)vntResultSet[i].FirstNode).Value;
 						if (!string.IsNullOrEmpty(strTmpFileName))
 						{
-							int intPostion = strTmpFileName.IndexOf("\n");
-							if (intPostion > 0)
+							int intPosition = strTmpFileName.IndexOf("\n");
+							if (intPosition > 0)
 							{
-								strFileName = strTmpFileName.Substring(0, intPostion);
+								strFileName = strTmpFileName.Substring(0, intPosition);
 							}
 							else
 							{
@@ -250,19 +250,19 @@ namespace Nouhin.Src.Model.Check
 				}
 
 				// 媒体のﾌｫﾙﾀﾞ配下のﾌｫﾙﾀﾞを取得する処理を呼出す
-				aryFolds = Nouhin.Src.Common.Util.ComUtil.GetFolder(strFolderPath);
+				aryFolds = ComUtil.GetFolder(strFolderPath);
 				if (aryFolds != null && aryFolds.Length != 0)
 				{
 					mapFile.Clear();
 				}
 
 				// 媒体のﾌｫﾙﾀﾞ配下のﾌｧｲﾙを取得する処理を呼出す
-				aryFiles = Nouhin.Src.Common.Util.ComUtil.GetFile(strFolderPath);
+				aryFiles = ComUtil.GetFile(strFolderPath);
 
                 //各レベルのフォルダの中のファイルの拡張子がPDFであることをチェックする
                 if (aryFiles != null && aryFiles.Length != 0)
                 {
-                    CheckFilePdf(aryFiles, intMedNo, strLocationPass);
+                    CheckFilePdf(aryFiles, intMedNo, strLocationPath);
                 }
 				//定義にﾌｧｲﾙが存在する場合
 				if (mapFile != null && mapFile.Count > 0)
@@ -274,7 +274,7 @@ namespace Nouhin.Src.Model.Check
 						var entry = mapFileOfWarn.FirstOrDefault().Value;
 						if (!"true".Equals(entry))
 						{
-							Nouhin.Src.Common.Util.ComUtil.ErrOutPut(intMedNo, strLocationPass, "ZZ0-3054", new string[] { });
+							ComUtil.ErrOutPut(intMedNo, strLocationPath, "ZZ0-3054", new string[] { });
 						}
 					}
 					else if (aryFiles != null && aryFiles.Length <= 1 && !string.IsNullOrEmpty(aryFiles[0].Trim()))
@@ -283,7 +283,7 @@ namespace Nouhin.Src.Model.Check
                         var entry = mapFileOfWarn.FirstOrDefault().Value;
                         if (!"true".Equals(entry))
                         {
-                            Nouhin.Src.Common.Util.ComUtil.ErrOutPut(intMedNo, strLocationPass, "ZZ0-3055", new string[] { });
+                            ComUtil.ErrOutPut(intMedNo, strLocationPath, "ZZ0-3055", new string[] { });
                         }
                     }
 					else
@@ -296,7 +296,7 @@ namespace Nouhin.Src.Model.Check
 								bool blnMatch = false;
 
 								// チェック対象のファイルサイズのチェックを行う
-								this.CheckFileSize(strFolderPath + "\\" + aryFiles[i], intMedNo, strLocationPass + "\\" + aryFiles[i]);
+								this.CheckFileSize(strFolderPath + "\\" + aryFiles[i], intMedNo, strLocationPath + "\\" + aryFiles[i]);
 
 								// 取得したﾌｧｲﾙ名分繰り返し実行
 								foreach (KeyValuePair<string, string> entry in mapFile)
@@ -309,7 +309,7 @@ namespace Nouhin.Src.Model.Check
 										{
 											blnErrorTypeFlag = true;
 											JhModel objJhModel = new JhModel();
-											objJhModel.TourokuCheck(strFolderPath + "\\" + aryFiles[i], intMedNo, strLocationPass.TrimEnd('\\', '/'));
+											objJhModel.TourokuCheck(strFolderPath + "\\" + aryFiles[i], intMedNo, strLocationPath.TrimEnd('\\', '/'));
 										}
 
 										// 一致フラグを立てておく
@@ -321,7 +321,7 @@ namespace Nouhin.Src.Model.Check
 								if (!blnMatch)
 								{
 									//ﾌｫﾙﾀﾞに未定義ﾌｧｲﾙがあるときはｴﾗｰとして返すようにする
-									Nouhin.Src.Common.Util.ComUtil.ErrOutPut(intMedNo, strLocationPass, "ZZ0-3058", new string[] { aryFiles[i] });
+									ComUtil.ErrOutPut(intMedNo, strLocationPath, "ZZ0-3058", new string[] { aryFiles[i] });
 								}
 							}
 							else
@@ -332,7 +332,7 @@ namespace Nouhin.Src.Model.Check
 						// TOUROKU.XMLがなかった場合はエラー
 						if (!blnErrorTypeFlag)
 						{
-							Nouhin.Src.Common.Util.ComUtil.ErrOutPut(intMedNo, strLocationPass, "ZZ0-3057", new string[] { });
+							ComUtil.ErrOutPut(intMedNo, strLocationPath, "ZZ0-3057", new string[] { });
 						}
 					}
                 }
@@ -354,7 +354,7 @@ namespace Nouhin.Src.Model.Check
 							else if (!string.IsNullOrEmpty(aryFiles[i].Trim()))
 							{
 								//ﾌｫﾙﾀﾞに未定義ﾌｧｲﾙがあるときはｴﾗｰとして返すようにする
-								Nouhin.Src.Common.Util.ComUtil.ErrOutPut(intMedNo, strLocationPass, "ZZ0-3058", new string[] { aryFiles[i] });
+								ComUtil.ErrOutPut(intMedNo, strLocationPath, "ZZ0-3058", new string[] { aryFiles[i] });
 							}
 						}
 					}
@@ -376,11 +376,11 @@ namespace Nouhin.Src.Model.Check
 								if (mapFold != null && "*"
 										.Equals(mapFold.First().Key))
 								{
-									Nouhin.Src.Common.Util.ComUtil.ErrOutPut(intMedNo, strLocationPass, "ZZ0-3059", new string[] { });
+									ComUtil.ErrOutPut(intMedNo, strLocationPath, "ZZ0-3059", new string[] { });
 								}
 								else
 								{
-									Nouhin.Src.Common.Util.ComUtil.ErrOutPut(intMedNo, strLocationPass, "ZZ0-3060", new string[] { });
+									ComUtil.ErrOutPut(intMedNo, strLocationPath, "ZZ0-3060", new string[] { });
 								}
 							}
 						}
@@ -409,7 +409,7 @@ namespace Nouhin.Src.Model.Check
 										{
 											CheckOnLevelOfFileAndFolder(strFolderPath + "\\" + aryFolds[i],
 													intMedNo,
-													strLocationPass + aryFolds[i] + "\\",
+													strLocationPath + aryFolds[i] + "\\",
 													strTagName,
 													(intLevel + 1),
 													strFilePath + "["
@@ -419,7 +419,7 @@ namespace Nouhin.Src.Model.Check
 										{
 											CheckOnLevelOfFileAndFolder(strFolderPath + "\\" + strKeyName,
 													intMedNo,
-													strLocationPass + strKeyName + "\\",
+													strLocationPath + strKeyName + "\\",
 													strTagName,
 													(intLevel + 1),
 													strFilePath + "[" + Convert.ToString(intFolderCount) + "]/");
@@ -431,7 +431,7 @@ namespace Nouhin.Src.Model.Check
 								// 見つからなかった場合
 								if (!blnMatch)
 								{
-									Nouhin.Src.Common.Util.ComUtil.ErrOutPut(intMedNo, strLocationPass, "ZZ0-3061", new string[] { aryFolds[i] });
+									ComUtil.ErrOutPut(intMedNo, strLocationPath, "ZZ0-3061", new string[] { aryFolds[i] });
 									// 想定外ﾌｫﾙﾀﾞであるため終了(続行)
 								}
 							}
@@ -450,7 +450,7 @@ namespace Nouhin.Src.Model.Check
 								if (!string.IsNullOrEmpty(aryFolds[i].Trim()))
 								{
 									// 定義にないﾌｫﾙﾀﾞはｴﾗｰとする
-									Nouhin.Src.Common.Util.ComUtil.ErrOutPut(intMedNo, strLocationPass, "ZZ0-3062", new string[] { aryFolds[i] });
+									ComUtil.ErrOutPut(intMedNo, strLocationPath, "ZZ0-3062", new string[] { aryFolds[i] });
 								}
 							}
 						}
@@ -462,7 +462,7 @@ namespace Nouhin.Src.Model.Check
 				logger.Error("各ﾚﾍﾞﾙのﾌｧｲﾙとﾌｫﾙﾀﾞのﾁｪｯｸ処理でエラーが発生しました。" + e);
 				logger.Error("フォルダパス：" + strFolderPath);
 				logger.Error("メディア番号：" + intMedNo);
-				logger.Error("ロケーション：" + strLocationPass);
+				logger.Error("ロケーション：" + strLocationPath);
 				logger.Error("タグ名：" + strTagName);
 				logger.Error("レベル：" + intLevel);
 				logger.Error("前オプションタグ：" + strOptionBeforeTag);
@@ -477,8 +477,8 @@ namespace Nouhin.Src.Model.Check
 		/// </summary>
 		/// <param name="aryFiles">ﾌｫﾙﾀﾞの中のﾌｧｲﾙの情報配列</param>
 		/// <param name="intMediaNo">処理対象媒体番号</param>
-		/// <param name="strLocationPass">エラーﾛｹｰｼｮﾝﾊﾟｽ</param>
-		public void CheckFilePdf(string[] aryFiles, int intMediaNo, string strLocationPass)
+		/// <param name="strLocationPath">エラーﾛｹｰｼｮﾝﾊﾟｽ</param>
+		public void CheckFilePdf(string[] aryFiles, int intMediaNo, string strLocationPath)
 		{
 			logger.Info("START");
 			try
@@ -495,7 +495,7 @@ namespace Nouhin.Src.Model.Check
 								&& !".PDF".Equals(Path.GetExtension(aryFiles[i]).ToUpper(new CultureInfo("ja-JP", false))))
 							{
 								// ﾌｫﾙﾀﾞに未定義ﾌｧｲﾙがあるときはｴﾗｰとして返すようにする
-								Nouhin.Src.Common.Util.ComUtil.ErrOutPut(intMediaNo, strLocationPass, "ZZ0-3220", new string[] { aryFiles[i] });
+								ComUtil.ErrOutPut(intMediaNo, strLocationPath, "ZZ0-3220", new string[] { aryFiles[i] });
 							}
 						}
 					}
@@ -525,7 +525,7 @@ namespace Nouhin.Src.Model.Check
 				}
 				logger.Error(sbLogObj.ToString());
 				logger.Error("メディア番号：" + intMediaNo);
-				logger.Error("ロケーション：" + strLocationPass);
+				logger.Error("ロケーション：" + strLocationPath);
 				throw;
 			}
 			logger.Info("END");
@@ -536,8 +536,8 @@ namespace Nouhin.Src.Model.Check
 		/// </summary>
 		/// <param name="strFilePath">対象ﾌｧｲﾙ名</param>
 		/// <param name="intMediaNo">処理対象媒体番号</param>
-		/// <param name="strLocationPass">エラーﾛｹｰｼｮﾝﾊﾟｽ</param>
-		public void CheckFileSize(string strFilePath, int intMediaNo, string strLocationPass)
+		/// <param name="strLocationPath">エラーﾛｹｰｼｮﾝﾊﾟｽ</param>
+		public void CheckFileSize(string strFilePath, int intMediaNo, string strLocationPath)
 		{
 			logger.Info("START");
 			try
@@ -549,7 +549,7 @@ namespace Nouhin.Src.Model.Check
 					// ﾌｧｲﾙｻｲｽﾞ（MB単位で切上げ）が5Mを超える場合はｴﾗｰ
 					if (Math.Ceiling(decFileSize / 1024 / 1024) > 5)
 					{
-						Nouhin.Src.Common.Util.ComUtil.ErrOutPut(intMediaNo, strLocationPass, "ZZ0-3053", new string[] { });
+						ComUtil.ErrOutPut(intMediaNo, strLocationPath, "ZZ0-3053", new string[] { });
 					}
 				}
 			}
@@ -558,7 +558,7 @@ namespace Nouhin.Src.Model.Check
 				logger.Error("ファイルのサイズをチェックする処理でエラーが発生しました。" + e);
 				logger.Error("ファイルパス：" + strFilePath);
 				logger.Error("メディア番号：" + intMediaNo);
-				logger.Error("ロケーション：" + strLocationPass);
+				logger.Error("ロケーション：" + strLocationPath);
 				throw;
 			}
 			logger.Info("END");

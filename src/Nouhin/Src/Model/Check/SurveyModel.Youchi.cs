@@ -382,15 +382,15 @@ namespace Nouhin.Src.Model.Check
 				{
 					return strResult;
 				}
-				else if (!Nouhin.Src.Common.Util.StringUtil.IsDigit(strFileName.Substring(5, 1)))
+				else if (!StringUtil.IsDigit(strFileName.Substring(5, 1)))
 				{
 					return strResult;
 				}
-				else if (!Nouhin.Src.Common.Util.StringUtil.IsDigit(strFileName.Substring(6, 1)))
+				else if (!StringUtil.IsDigit(strFileName.Substring(6, 1)))
 				{
 					return strResult;
 				}
-				else if (!Nouhin.Src.Common.Util.StringUtil.IsDigit(strFileName.Substring(7, 1)))
+				else if (!StringUtil.IsDigit(strFileName.Substring(7, 1)))
 				{
 					return strResult;
 				}
